@@ -46,8 +46,9 @@ namespace RegHRCC
                 // v1.9" and a shorter prefix sorts first.
                 toolcode = list[list.Count - 1];
                 // Any subkey not starting with "HRCC" at the top of the sort leaves "current"
-                // empty rather than falling back to a lower entry.
-                if (!toolcode.StartsWith("HRCC", StringComparison.Ordinal))
+                // empty rather than falling back to a lower entry. Key names are compared without
+                // case, as the registry stores them (Mono's registry returns them in lower case).
+                if (!toolcode.StartsWith("HRCC", StringComparison.OrdinalIgnoreCase))
                 {
                     toolcode = "";
                 }
