@@ -58,6 +58,40 @@ namespace Burner.Tests
             Pump(100);
         }
 
+        private static readonly Dictionary<string, string> texts = new Dictionary<string, string>();
+
+        /// <summary>
+        /// A string of the program's language file.
+        /// </summary>
+        public static string Text(string key)
+        {
+            if (texts.Count == 0)
+            {
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.Load("data/LanguageResFile.xml");
+                foreach (System.Xml.XmlNode node in doc.DocumentElement.ChildNodes)
+                {
+                    texts[node.Name] = node.InnerText;
+                }
+            }
+            return texts[key];
+        }
+
+        public static void Press(Form form, string button)
+        {
+            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+        }
+
+        public static T Control<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public ChipInformation Chip(string name)
+        {
+            return Model.chipInfoManage.getChipByName(name);
+        }
+
         public string Tips
         {
             get { return Find<RichTextBox>("tipsRichTextBox").Text; }
@@ -141,6 +175,7 @@ namespace Burner.Tests
             Driver.Dispose();
             View.Dispose();
             File.WriteAllText("data/DataSaveFile.xml", savedData);
+            Assert.IsEmpty(Driver.Unanswered, "dialogs nobody answered");
             if (errors.Count > 0)
             {
                 throw new AssertionException("the window raised: " + errors[0]);
@@ -181,6 +216,7 @@ namespace Burner.Tests
     public class DialogDriver : IDisposable
     {
         private static readonly Type messageBoxType = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
+        private static readonly Type fileDialogFormType = typeof(Form).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm");
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         private readonly List<KeyValuePair<Type, Action<Form>>> handlers = new List<KeyValuePair<Type, Action<Form>>>();
         private readonly Queue<DialogResult> answers = new Queue<DialogResult>();
@@ -199,6 +235,19 @@ namespace Burner.Tests
         public void On<T>(Action<T> action) where T : Form
         {
             handlers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), form => action((T)form)));
+        }
+
+        /// <summary>
+        /// Types the path into the next open or save file dialog and presses its button.
+        /// </summary>
+        public void ChooseFile(string path)
+        {
+            handlers.Add(new KeyValuePair<Type, Action<Form>>(fileDialogFormType, form =>
+            {
+                FileDialog dialog = (FileDialog)fileDialogFormType.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+            }));
         }
 
         public void Answer(params DialogResult[] results)
@@ -236,7 +285,19 @@ namespace Burner.Tests
                     Action<Form> action = handlers[index].Value;
                     handlers.RemoveAt(index);
                     handled.Add(form);
-                    form.BeginInvoke(action, form);
+                    waiting[form] = DateTime.Now;
+                    form.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try
+                        {
+                            action(form);
+                        }
+                        catch (Exception ex)
+                        {
+                            Unanswered.Add(form.GetType().Name + ": " + ex.Message);
+                            form.DialogResult = DialogResult.Cancel;
+                        }
+                    });
                     continue;
                 }
                 if (!waiting.ContainsKey(form))
@@ -249,6 +310,13 @@ namespace Burner.Tests
                     Unanswered.Add(form.GetType().Name);
                     form.DialogResult = DialogResult.Cancel;
                 }
+            }
+            // A handled dialog that is still open long after is closed, so that no test hangs.
+            foreach (Form form in waiting.Keys.Where(f => handled.Contains(f) && f.Visible && DateTime.Now - waiting[f] > TimeSpan.FromSeconds(10)).ToArray())
+            {
+                waiting.Remove(form);
+                Unanswered.Add(form.GetType().Name + " left open");
+                form.DialogResult = DialogResult.Cancel;
             }
         }
 
