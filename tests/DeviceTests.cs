@@ -88,6 +88,8 @@ namespace Burner.Tests
                 app.Click("spaceCheckButton");
                 StringAssert.Contains(App.Text("commandType22"), app.Tips);
 
+                app.Driver.Answer(DialogResult.Yes);
+                app.Click("downloadButton");
                 app.Click("chipProgramButton");
                 app.ClearTips();
                 app.Click("spaceCheckButton");
@@ -137,6 +139,29 @@ namespace Burner.Tests
                 app.Click("chipCheckStripButton");
                 App.Pump(200);
                 StringAssert.Contains("芯片校验失败，错误地址：00004000，芯片数据：0201,缓冲区数据：5501", app.Tips);
+            }
+        }
+
+        [Test]
+        public void EEPromFamilyChipStreamsItsImageAndEEPromAndVerifiesThem()
+        {
+            using (App app = new App())
+            {
+                app.Model.changeSelectShip(app.Chip("HR7P201FHD"));
+                Assert.IsFalse(app.Item("downloadButton").Visible);
+                open(app, App.WriteHex("family.hex", 0x8000, 0x5A, 0xA5), DialogResult.No);
+                app.Click("chipEraseButton");
+                app.Click("chipProgramButton");
+                StringAssert.Contains(App.Text("commandType23"), app.Tips);
+                app.Click("chipCheckStripButton");
+                App.Pump(200);
+                StringAssert.Contains("芯片校验成功", app.Tips);
+
+                editByte(app, 0x800, "Col0", "00", DialogResult.No);
+                app.ClearTips();
+                app.Click("chipCheckStripButton");
+                App.Pump(200);
+                StringAssert.Contains("芯片校验失败，错误地址：00004000，芯片数据：A55A,缓冲区数据：005A", app.Tips);
             }
         }
 

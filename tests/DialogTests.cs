@@ -97,6 +97,9 @@ namespace Burner.Tests
                 });
                 app.Click("setOptionButton");
                 Assert.AreEqual("3FEB", app.Model.CurrentChip.CurrentOption);
+                string checkSum = app.Model.getDataCheckSum().ToUpper();
+                string userID = app.Model.CurrentChip.UserID;
+                Assert.AreEqual(checkSum, userID.Substring(2, 2) + userID.Substring(6, 2), "the user ID holds the checksum");
                 Assert.AreEqual(App.Text("string019") + "：0x3FEB", app.Node("optionNode"));
                 StringAssert.Contains(App.Text("commandType13"), app.Tips);
 
