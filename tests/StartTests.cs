@@ -11,6 +11,11 @@ namespace Burner.Tests
         [Test]
         public void StartShowsTheSavedChipAndConnectsToTheDevice()
         {
+            using (App other = new App())
+            {
+                // The device is left holding another chip's information.
+                other.Model.changeSelectShip(other.Chip("HR6P58S"));
+            }
             using (App app = new App())
             {
                 Assert.AreEqual("HR7P187F4D1", app.Model.CurrentChip.ChipName);
@@ -21,8 +26,12 @@ namespace Burner.Tests
                 StringAssert.EndsWith("1.100", app.Node("hardwareVerNode"));
                 StringAssert.EndsWith("擦除", app.Node("autoItemNode1"));
                 Assert.AreEqual("设备已连接", app.Find<StatusStrip>("statusStrip1").Items["connectStateLabel"].Text);
+                StringAssert.Contains(App.Text("commandType02"), app.Tips);
+                StringAssert.Contains(App.Text("commandType04"), app.Tips);
                 // The chip information is current in the device once it has been sent.
+                app.ClearTips();
                 app.Connect();
+                StringAssert.DoesNotContain(App.Text("commandType02"), app.Tips);
                 StringAssert.Contains("不需要更新设备中的芯片信息与时序文件", app.Tips);
             }
         }
@@ -32,8 +41,8 @@ namespace Burner.Tests
         {
             using (App app = new App())
             {
-                app.Model.AddChipToRecord(app.Model.chipInfoManage.getChipByName("HR6P58S"));
-                app.Model.changeSelectShip(app.Model.chipInfoManage.getChipByName("HR7P298FGS"));
+                app.Model.AddChipToRecord(app.Chip("HR6P58S"));
+                app.Model.changeSelectShip(app.Chip("HR7P298FGS"));
                 app.Model.autoRunItem[0] = app.Model.allAutoItem[3];
                 app.Driver.Answer(DialogResult.No);
                 app.Click("miExitSystem");
