@@ -46,6 +46,7 @@ namespace Burner.Tests
 
             XmlDocument project = new XmlDocument();
             project.Load(Path.Combine(folder, "demo.xml"));
+            Assert.AreEqual("demo", project.DocumentElement["projectName"].InnerText);
             Assert.AreEqual("HR7P298FGS", project.DocumentElement["chip"].InnerText);
             Assert.AreEqual("12345678", project.DocumentElement["option"].InnerText);
             StringAssert.StartsWith("FFFF12345678", project.DocumentElement["optionString"].InnerText);

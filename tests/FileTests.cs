@@ -142,6 +142,7 @@ namespace Burner.Tests
                 app.Driver.ChooseFile(Path.Combine(folder, "demo.xml"));
                 app.Click("miSaveAsProject");
                 Assert.AreEqual("工程保存成功", app.Driver.Messages.Last());
+                StringAssert.Contains("<projectName>demo</projectName>", File.ReadAllText(Path.Combine(folder, "demo.xml")));
 
                 app.Model.changeSelectShip(app.Chip("HR7P187F4D1"));
                 app.Driver.ChooseFile(Path.Combine(folder, "demo.xml"));

@@ -3504,7 +3504,7 @@ namespace Burner
                     //获取工程文件名
                     string sName = Directory.GetParent(path).ToString();
                     string sName1 = path.Substring(sName.Length);
-                    if (sName1.StartsWith("\\"))
+                    if (sName1.StartsWith(Path.DirectorySeparatorChar.ToString()))
                     {
                         sName1 = sName1.Substring(1);
                     }

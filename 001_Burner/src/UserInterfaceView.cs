@@ -959,7 +959,7 @@ namespace Burner
                 {
                     string dir = System.IO.Directory.GetParent(fileName).ToString();
                     string projectName = fileName.Substring(dir.Length);
-                    if (projectName.StartsWith("\\"))
+                    if (projectName.StartsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                     {
                         projectName = projectName.Substring(1);
                     }
