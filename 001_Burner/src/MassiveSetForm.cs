@@ -25,10 +25,7 @@ namespace Burner.Forms
         private void init()
         {
             cbNeedMassiveControl.Checked = model.NeedMassiveControl;
-            // 超出控件范围的值先限制到范围内，避免赋值异常
-            decimal value = model.MassiveBurnerMaxTimes;
-            value = Math.Max(nudMassiveBurnerMaxTimes.Minimum, Math.Min(nudMassiveBurnerMaxTimes.Maximum, value));
-            nudMassiveBurnerMaxTimes.Value = value;
+            nudMassiveBurnerMaxTimes.Value = model.MassiveBurnerMaxTimes;
             updateEnabled();
         }
 

@@ -33,15 +33,9 @@ namespace Burner.Forms
             tbProgramErrTimes.Text = model.ProgramErrTimes.ToString();
 
             cbLimitProgramTimes.Checked = model.IsLimitProgramTimes;
-            setNumericValue(nudMaxProgramTimes, model.MaxProgramTimes);
-            setNumericValue(nudMaxProgramErrTimes, model.MaxProgramErrTimes);
+            nudMaxProgramTimes.Value = model.MaxProgramTimes;
+            nudMaxProgramErrTimes.Value = model.MaxProgramErrTimes;
             updateEnabled();
-        }
-
-        // 超出控件范围的值先限制到范围内，避免赋值异常
-        private void setNumericValue(NumericUpDown nud, int value)
-        {
-            nud.Value = Math.Max(nud.Minimum, Math.Min(nud.Maximum, (decimal)value));
         }
 
         private void switchLanguage()
