@@ -12,53 +12,17 @@ namespace Burner.Tests
     [TestFixture]
     public class DeviceTests
     {
-        /// <summary>
-        /// Opens the HEX file as the user does, accepting the editor and the option form, and
-        /// answers the download question.
-        /// </summary>
-        private static void open(App app, string hex, DialogResult download)
-        {
-            app.Driver.On<DataEditForm>(form => App.Press(form, "btnOK"));
-            app.Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
-            app.Driver.Answer(download);
-            app.Controller.openFile(hex);
-            App.Pump(50);
-        }
-
-        private static void editByte(App app, int row, string column, string value, DialogResult download)
-        {
-            app.Driver.On<DataEditForm>(form =>
-            {
-                App.Control<DataGridView>(form, "dvData").Rows[row].Cells[column].Value = value;
-                App.Press(form, "btnOK");
-            });
-            app.Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
-            app.Driver.Answer(download);
-            app.Click("dataEditButton");
-        }
-
-        /// <summary>
-        /// Reads the chip into the buffer through the read button, accepting what the editor shows.
-        /// </summary>
-        private static void readChip(App app)
-        {
-            app.Driver.On<DataEditForm>(form => App.Press(form, "btnOK"));
-            app.Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
-            app.Click("readChipButton");
-            App.Pump(50);
-        }
-
         [Test]
         public void DownloadedDataVerifiesAndAChangedByteFailsWithItsAddress()
         {
             using (App app = new App())
             {
-                open(app, App.WriteHex("verify.hex", 0, 0x10, 0x20, 0x30, 0x40), DialogResult.Yes);
+                app.OpenFile(App.WriteHex("verify.hex", 0, 0x10, 0x20, 0x30, 0x40), DialogResult.Yes);
                 app.Click("chipProgramButton");
                 app.Click("chipCheckStripButton");
                 StringAssert.Contains(App.Text("commandType24"), app.Tips);
 
-                editByte(app, 1, "Col2", "77", DialogResult.Yes);
+                app.EditByte(1, "Col2", "77", DialogResult.Yes);
                 app.ClearTips();
                 app.Click("chipCheckStripButton");
                 StringAssert.Contains(App.Text("string026") + "：00000009," + App.Text("string024") + "：3FFF", app.Tips);
@@ -102,7 +66,7 @@ namespace Burner.Tests
         {
             using (App app = new App())
             {
-                open(app, App.WriteHex("read.hex", 0x30, 0xDE, 0xAD, 0xBE, 0xEF), DialogResult.Yes);
+                app.OpenFile(App.WriteHex("read.hex", 0x30, 0xDE, 0xAD, 0xBE, 0xEF), DialogResult.Yes);
                 string downloaded = app.BufferHex();
                 app.Click("chipEraseButton");
                 app.Click("chipProgramButton");
@@ -110,7 +74,7 @@ namespace Burner.Tests
 
                 app.Model.changeSelectShip(app.Model.CurrentChip);
                 Assert.AreNotEqual(downloaded, app.BufferHex());
-                readChip(app);
+                app.ReadChip();
                 Assert.AreEqual(downloaded, app.BufferHex());
                 StringAssert.EndsWith(app.Model.getDataCheckSum().ToUpper(), app.Node("checkSumNode"));
             }
@@ -123,7 +87,7 @@ namespace Burner.Tests
             {
                 app.Model.changeSelectShip(app.Chip("HR7P298FGS"));
                 Assert.IsFalse(app.Item("downloadButton").Visible);
-                open(app, App.WriteHex("large.hex", 0x8000, 0x01, 0x02, 0x03, 0x04), DialogResult.No);
+                app.OpenFile(App.WriteHex("large.hex", 0x8000, 0x01, 0x02, 0x03, 0x04), DialogResult.No);
                 int programmed = app.Model.ProgramSuccessTimes;
                 app.Click("chipEraseButton");
                 app.Click("chipProgramButton");
@@ -134,7 +98,7 @@ namespace Burner.Tests
                 StringAssert.Contains("芯片校验成功", app.Tips);
                 StringAssert.Contains(App.Text("commandType2A"), app.Tips);
 
-                editByte(app, 0x800, "Col0", "55", DialogResult.No);
+                app.EditByte(0x800, "Col0", "55", DialogResult.No);
                 app.ClearTips();
                 app.Click("chipCheckStripButton");
                 App.Pump(200);
@@ -149,7 +113,7 @@ namespace Burner.Tests
             {
                 app.Model.changeSelectShip(app.Chip("HR7P201FHD"));
                 Assert.IsFalse(app.Item("downloadButton").Visible);
-                open(app, App.WriteHex("family.hex", 0x8000, 0x5A, 0xA5), DialogResult.No);
+                app.OpenFile(App.WriteHex("family.hex", 0x8000, 0x5A, 0xA5), DialogResult.No);
                 app.Click("chipEraseButton");
                 app.Click("chipProgramButton");
                 StringAssert.Contains(App.Text("commandType23"), app.Tips);
@@ -157,7 +121,7 @@ namespace Burner.Tests
                 App.Pump(200);
                 StringAssert.Contains("芯片校验成功", app.Tips);
 
-                editByte(app, 0x800, "Col0", "00", DialogResult.No);
+                app.EditByte(0x800, "Col0", "00", DialogResult.No);
                 app.ClearTips();
                 app.Click("chipCheckStripButton");
                 App.Pump(200);
@@ -255,7 +219,7 @@ namespace Burner.Tests
                 Assert.That(order, Is.Ordered);
                 StringAssert.Contains("总时间：", tips);
 
-                open(app, App.WriteHex("auto.hex", 0, 0x00, 0x00), DialogResult.Yes);
+                app.OpenFile(App.WriteHex("auto.hex", 0, 0x00, 0x00), DialogResult.Yes);
                 app.Model.ClearSelectedAutoRunItem();
                 app.Model.autoRunItem[0] = App.Text("autoItem02");
                 app.Model.autoRunItem[1] = App.Text("autoItem01");
@@ -287,7 +251,7 @@ namespace Burner.Tests
                 StringAssert.Contains(App.Text("commandType15"), app.Tips);
                 Assert.AreEqual(6UL, app.Model.AutoNumValue);
 
-                readChip(app);
+                app.ReadChip();
                 StringAssert.Contains(":10002000003F053F", app.BufferHex());
 
                 app.Click("miAutoNumAdd");

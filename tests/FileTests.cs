@@ -91,13 +91,7 @@ namespace Burner.Tests
             using (App app = new App(false))
             {
                 string before = app.Node("checkSumNode");
-                app.Driver.On<DataEditForm>(form =>
-                {
-                    App.Control<DataGridView>(form, "dvData").Rows[0].Cells["Col1"].Value = "5A";
-                    App.Press(form, "btnOK");
-                });
-                app.Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
-                app.Click("dataEditButton");
+                app.EditByte(0, "Col1", "5A", DialogResult.No);
 
                 app.Driver.AssertDone();
                 char[,] buffer = app.Model.bufferData.getBufferDataArray();

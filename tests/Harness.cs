@@ -162,6 +162,42 @@ namespace Burner.Tests
         }
 
         /// <summary>
+        /// Opens the HEX file as the user does, accepting the editor and the option form, and
+        /// answers the download question.
+        /// </summary>
+        public void OpenFile(string hex, DialogResult download)
+        {
+            Driver.On<DataEditForm>(form => App.Press(form, "btnOK"));
+            Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
+            Driver.Answer(download);
+            Controller.openFile(hex);
+            Pump(50);
+        }
+
+        public void EditByte(int row, string column, string value, DialogResult download)
+        {
+            Driver.On<DataEditForm>(form =>
+            {
+                App.Control<DataGridView>(form, "dvData").Rows[row].Cells[column].Value = value;
+                App.Press(form, "btnOK");
+            });
+            Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
+            Driver.Answer(download);
+            Click("dataEditButton");
+        }
+
+        /// <summary>
+        /// Reads the chip into the buffer through the read button, accepting what the editor shows.
+        /// </summary>
+        public void ReadChip()
+        {
+            Driver.On<DataEditForm>(form => App.Press(form, "btnOK"));
+            Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
+            Click("readChipButton");
+            Pump(50);
+        }
+
+        /// <summary>
         /// The buffer's data as the file holds it, read back through the program's own HEX writer.
         /// </summary>
         public string BufferHex()
