@@ -12,10 +12,11 @@ namespace Burner.Tests
     [TestFixture]
     public class CommandLineTests
     {
-        public static int Run(string exe, string arguments, string home)
+        public static int Run(string exe, string arguments, string home, string folder = null)
         {
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments);
             info.UseShellExecute = false;
+            info.WorkingDirectory = folder ?? Environment.CurrentDirectory;
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             if (home != null)
             {
@@ -51,6 +52,17 @@ namespace Burner.Tests
             Assert.AreEqual("12345678", project.DocumentElement["option"].InnerText);
             StringAssert.StartsWith("FFFF12345678", project.DocumentElement["optionString"].InnerText);
             Assert.AreEqual(File.ReadAllText(hex), project.DocumentElement["programData"].InnerText);
+        }
+
+        [Test]
+        public void ProjectIsNamedUpToTheLastDotWhenStartedFromAnotherFolder()
+        {
+            string folder = tempFolder();
+            string hex = Path.Combine(folder, "demo.v2.hex");
+            File.Copy(App.WriteHex("command.hex", 0, 0x12, 0x34), hex, true);
+
+            Assert.AreEqual(1, Run(Path.GetFullPath("Burner.exe"), "HR7P298FGS 12345678 " + hex, null, folder));
+            StringAssert.Contains("<projectName>demo.v2</projectName>", File.ReadAllText(Path.Combine(folder, "demo.v2.xml")));
         }
 
         [Test]

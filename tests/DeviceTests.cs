@@ -265,6 +265,26 @@ namespace Burner.Tests
         }
 
         [Test]
+        public void NumberingSwitchedOffKeepsTheCheckedRange()
+        {
+            using (App app = new App(false))
+            {
+                int start = app.Model.AutoNumStartAddress;
+                app.Driver.On<AutoNumSetForm>(form =>
+                {
+                    App.Control<TextBox>(form, "tbStartAddress").Text = "";
+                    App.Control<RadioButton>(form, "rbCloseAutoNum").Checked = true;
+                    App.Press(form, "btnOK");
+                });
+                app.Click("miAutoNumSet");
+
+                app.Driver.AssertDone();
+                Assert.IsFalse(app.Model.IsAutoNum);
+                Assert.AreEqual(start, app.Model.AutoNumStartAddress);
+            }
+        }
+
+        [Test]
         public void OfflineNumberingIsSentToTheDevice()
         {
             using (App app = new App())

@@ -133,13 +133,13 @@ namespace Burner.Tests
                 string data = app.BufferHex();
                 string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(folder);
-                app.Driver.ChooseFile(Path.Combine(folder, "demo.xml"));
+                app.Driver.ChooseFile(Path.Combine(folder, "my.demo.xml"));
                 app.Click("miSaveAsProject");
                 Assert.AreEqual("工程保存成功", app.Driver.Messages.Last());
-                StringAssert.Contains("<projectName>demo</projectName>", File.ReadAllText(Path.Combine(folder, "demo.xml")));
+                StringAssert.Contains("<projectName>my.demo</projectName>", File.ReadAllText(Path.Combine(folder, "my.demo.xml")));
 
                 app.Model.changeSelectShip(app.Chip("HR7P187F4D1"));
-                app.Driver.ChooseFile(Path.Combine(folder, "demo.xml"));
+                app.Driver.ChooseFile(Path.Combine(folder, "my.demo.xml"));
                 app.Click("miLoadProjectFile");
 
                 Assert.AreEqual("HR7P298FGS", app.Model.CurrentChip.ChipName);
@@ -173,7 +173,7 @@ namespace Burner.Tests
         }
 
         [Test]
-        public void FileWithoutTheIdentifyTagIsNotLoaded()
+        public void FileWithoutTheIdentifyTagOrOfAnUnknownChipIsNotLoaded()
         {
             using (App app = new App(false))
             {
@@ -181,9 +181,29 @@ namespace Burner.Tests
                 File.WriteAllText(xml, "<project><chip>HR6P58S</chip></project>");
                 app.Driver.ChooseFile(xml);
                 app.Click("miLoadProjectFile");
-
                 Assert.AreEqual("工程文件已损坏或者是错误的工程文件!", app.Driver.Messages.Single());
+
+                File.WriteAllText(xml, "<project><fileIdentify>ICIxridex</fileIdentify><chip>NOCHIP</chip><option>1234</option></project>");
+                app.Driver.ChooseFile(xml);
+                app.Click("miLoadProjectFile");
+                string hex = Path.Combine(Path.GetTempPath(), "unknown.hex");
+                File.WriteAllText(hex, ":0300000FNOCHIP\r\n:00000001FF\r\n");
+                app.Model.loadProjectData(hex);
+
+                Assert.AreEqual(new[] { "不支持芯片类型：NOCHIP", "不支持芯片类型：NOCHIP" }, app.Driver.Messages.Skip(1).ToArray());
                 Assert.AreEqual("HR7P187F4D1", app.Model.CurrentChip.ChipName);
+            }
+        }
+
+        [Test]
+        public void AddressPastTheChipStopsTheLoad()
+        {
+            using (App app = new App(false))
+            {
+                string hex = Path.Combine(Path.GetTempPath(), "high.hex");
+                File.WriteAllText(hex, App.Record(0, 4, new byte[] { 0x80, 0x00 }) + App.Record(0, 0, new byte[] { 0x01, 0x02 }) + ":00000001FF\r\n");
+                app.Model.bufferData.loadHexFile(hex);
+                Assert.AreEqual(App.Text("string135"), app.Driver.Messages.Single());
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using NUnit.Framework;
 
@@ -101,6 +102,51 @@ namespace Burner.Tests
                 Assert.AreEqual(bits, chip.OptionBitList.Select(b => b.ValueBit).ToArray(), chip.ChipName);
                 Assert.AreEqual(chip.DefaultOption, chip.CurrentOption, chip.ChipName);
                 Assert.AreEqual(chip.UserID, encoded.Substring(chip.UserIDLocate * 2, 4) + encoded.Substring(chip.UserIDLocate * 2 + (chip.OptionStringType == "2" ? 8 : 4), 4), chip.ChipName);
+            }
+        }
+
+        [Test]
+        public void OptionWordsAreEncodedInFull()
+        {
+            ChipInformation chip = new ChipInfoManage().getChipByName("HR7P201FHD");
+            chip.OptionByteNum = 4;
+            chip.UserIDLocate = 20;
+            chip.OptionString = new string('F', 24) + "1234" + new string('F', 36);
+            chip.OptionBitList.Single(b => b.Name == "WDTE").ValueBit = 0;
+            chip.updateOption();
+            string encoded = chip.OptionString;
+            string option = chip.CurrentOption;
+            Assert.AreEqual(chip.notString(encoded.Substring(24, 4)), encoded.Substring(32, 4));
+            chip.updateWithOptionString(encoded);
+            Assert.AreEqual(option, chip.CurrentOption);
+
+            Assert.AreEqual("10101", chip.intToBinaryString(21, 5));
+        }
+
+        [Test]
+        public void HexTextIsSpacedByBytePairs()
+        {
+            Assert.AreEqual("AB CD EF ", ToolFunction.GetInstance().addSpace("ABCDEF"));
+        }
+
+        [Test]
+        public void LanguageFileWithCommentsLoads()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "language.xml");
+            File.WriteAllText(file, "<res><!-- one --><!-- two --><testKey>text</testKey></res>");
+            object res = typeof(ModelDLL).Assembly.GetType("Burner.LanguageRes").GetMethod("getInstance").Invoke(null, null);
+            App.Invoke(res, "loadLanguageFile", file);
+            Assert.AreEqual("text", App.Invoke(res, "getResString", "testKey"));
+        }
+
+        [Test]
+        public void WaitFormWithoutAnExpectedTimeKeepsItsBarStill()
+        {
+            using (ThreadWaitForm form = new ThreadWaitForm("wait"))
+            {
+                form.updateProgress();
+                form.updateProgress();
+                Assert.AreEqual(0, App.Field<System.Windows.Forms.ProgressBar>(form, "progressBar").Value);
             }
         }
     }

@@ -71,6 +71,21 @@ namespace Burner.Tests
         }
 
         [Test]
+        public void LongTipsKeepComingPastTheTipsLimit()
+        {
+            using (App app = new App(false))
+            {
+                string tip = new string('x', 150);
+                for (int i = 0; i < 210; i++)
+                {
+                    app.Controller.appendTipInformation(tip);
+                }
+                Assert.Less(app.Tips.Length, 30000);
+                StringAssert.EndsWith("x\n", app.Tips);
+            }
+        }
+
+        [Test]
         public void AboutShowsTheConfiguredVersion()
         {
             using (App app = new App(false))

@@ -276,11 +276,14 @@ namespace Burner
                 }
             }
 
-            // These fields are stored in every mode, including when numbering is off and the
-            // inputs were not checked.
-            model.AutoNumStartAddress = Convert.ToInt32(tbStartAddress.Text, 16);
-            model.AutoNumEndAddress = Convert.ToInt32(tbEndAddress.Text, 16);
-            model.AutoNumStartValue = Convert.ToUInt64(tbStartValue.Text, 16);
+            // The range and start value are stored only when numbering is on, the one mode in
+            // which the inputs were checked above.
+            if (model.IsAutoNum || model.IsOfflineAutoNum)
+            {
+                model.AutoNumStartAddress = Convert.ToInt32(tbStartAddress.Text, 16);
+                model.AutoNumEndAddress = Convert.ToInt32(tbEndAddress.Text, 16);
+                model.AutoNumStartValue = Convert.ToUInt64(tbStartValue.Text, 16);
+            }
             model.AutoNumIncrement = (int)nudIncrement.Value;
             // The running serial number restarts at the new start value, so the next device gets
             // the start value.

@@ -229,8 +229,9 @@ namespace Burner
                             tempBufInt = System.Convert.ToInt32(buf, 16);
                             // File addresses count bytes, and each word takes 2 bytes. Any byte
                             // address at or beyond chipCapacity * 2 stops the load, but records
-                            // already written stay in the buffer.
-                            if (tempBufInt >= this.chipCapacity * 2)
+                            // already written stay in the buffer. The address is compared
+                            // unsigned, as an extended address of 0x8000 or more reads negative.
+                            if ((uint)tempBufInt >= this.chipCapacity * 2)
                             {
                                 MessageBox.Show(LanguageRes.getInstance().getResString("string135"), "", icon: MessageBoxIcon.Asterisk, buttons: MessageBoxButtons.OK, defaultButton: MessageBoxDefaultButton.Button2);
                                 return;
@@ -326,7 +327,7 @@ namespace Burner
                                 continue;
                             }
                             tempBufInt = System.Convert.ToInt32(buf, 16);
-                            if (tempBufInt >= this.chipCapacity * 2)
+                            if ((uint)tempBufInt >= this.chipCapacity * 2)
                             {
                                 MessageBox.Show(LanguageRes.getInstance().getResString("string135"), "", icon: MessageBoxIcon.Asterisk, buttons: MessageBoxButtons.OK, defaultButton: MessageBoxDefaultButton.Button2);
                                 return;
@@ -419,7 +420,7 @@ namespace Burner
                     case "00":
                         buf = addBuf + buf;
                         tempBufInt = System.Convert.ToInt32(buf, 16);
-                        if (tempBufInt >= this.chipCapacity * 2)
+                        if ((uint)tempBufInt >= this.chipCapacity * 2)
                         {
                             MessageBox.Show(LanguageRes.getInstance().getResString("string135"), "", icon: MessageBoxIcon.Asterisk, buttons: MessageBoxButtons.OK, defaultButton: MessageBoxDefaultButton.Button2);
                             return;
@@ -586,7 +587,7 @@ namespace Burner
                             {
                                 // Bytes outside 10K to 28K - 1 are skipped. Byte address 10 * 1024
                                 // maps to index 0, two characters per byte.
-                                if (tempBufInt >= 10 << 10 && tempBufInt < 28 * 1024-1)
+                                if (tempBufInt >= 10 << 10 && tempBufInt < 28 * 1024)
                                 {
                                     int index = (tempBufInt - 10 * 1024) * 2;
                                     tempDataArray[index] = valueString[j];

@@ -5,8 +5,8 @@ using System;
 namespace Burner
 {
     /// <summary>
-    /// Loads the chip catalogue once when constructed. Both data files must exist relative to the
-    /// working directory, or the constructor throws.
+    /// Loads the chip catalogue once when constructed. Both data files must exist in the
+    /// program's data folder, or the constructor throws.
     /// </summary>
     public class ChipInfoManage
     {
@@ -18,8 +18,8 @@ namespace Burner
         {            
             // Plain chips load first, so getChipByName returns an entry from this file ahead of a
             // same-named entry in the option file.
-            loadOptionFile("data\\ChipInformation.xml");
-            loadOptionFile("data\\ChipInformationOpt.xml");     //新加入的带选项的chip信息
+            loadOptionFile(System.Windows.Forms.Application.StartupPath + "\\data\\ChipInformation.xml");
+            loadOptionFile(System.Windows.Forms.Application.StartupPath + "\\data\\ChipInformationOpt.xml");     //新加入的带选项的chip信息
         }
 
         /* 读取option文件config */

@@ -524,7 +524,7 @@ namespace Burner
                 currentOption = str;
                 str = notString(str);
                 modifyStringBuilder(binaryStrB, 16, 4, str);
-                str = OptionString.Substring(16, 4);
+                str = OptionString.Substring(24, 4);
                 currentOption += str;
                 str = notString(str);
                 modifyStringBuilder(binaryStrB, 32, 4, str);
@@ -817,9 +817,8 @@ namespace Burner
                     }
                     else
                     {
-                        // In layout 2 the second option word is read at index 24, while
-                        // updateOptionType2 writes it at 16; both this and
-                        // UpdateOptionStringWithOption use 24.
+                        // In layout 2 the second option word sits at index 24, as in
+                        // updateOptionType2 and UpdateOptionStringWithOption.
                         CurrentOption = optionString.Substring(8, 4) + optionString.Substring(24, 4);
                         UserID = optionString.Substring(UserIDLocate * 2, 4) + optionString.Substring(UserIDLocate * 2 + 8, 4);
 
@@ -1109,9 +1108,7 @@ namespace Burner
         public string intToBinaryString(int num, int length)
         {
             string result = "";
-            // Only 0 to 15 are converted; any other value yields an all-zero string of the
-            // requested length, so option fields wider than four bits never receive their higher
-            // values.
+            // 0 to 15 are spelled out; any other value is converted in the default case.
             switch (num)
             {
                 case 0:
@@ -1163,6 +1160,7 @@ namespace Burner
                     result = "1111";
                     break;
                 default:
+                    result = Convert.ToString(num, 2);
                     break;
             }
 

@@ -27,7 +27,7 @@ namespace Burner
         private LanguageRes()
         {
             //加载语言资源文件
-            loadLanguageFile(@"data\LanguageResFile.xml");
+            loadLanguageFile(System.Windows.Forms.Application.StartupPath + @"\data\LanguageResFile.xml");
         }
 
         /// <summary>
@@ -48,8 +48,11 @@ namespace Burner
             foreach (XmlNode node in nodeList)
             {
                 // Hashtable.Add throws on a repeated key, so every child element name in the file
-                // must be unique.
-                resTable.Add(node.Name, node.InnerText);
+                // must be unique. Comments and other non-element nodes are skipped.
+                if (node.NodeType == XmlNodeType.Element)
+                {
+                    resTable.Add(node.Name, node.InnerText);
+                }
             }
         }
         #endregion

@@ -299,9 +299,9 @@ namespace Burner
         public void LoadConfigment()
         {
             XmlDocument projDoc = new XmlDocument();
-            // Relative path, so it resolves against the process working directory, not
-            // StartUpPath. Child elements other than the two names below are ignored.
-            projDoc.Load("data\\ConfigFile.xml");
+            // Read from the program's folder, whatever the working directory. Child elements
+            // other than the two names below are ignored.
+            projDoc.Load(StartUpPath + "\\data\\ConfigFile.xml");
 
             XmlNode root = projDoc.DocumentElement;
             XmlNodeList children = root.ChildNodes;
@@ -3151,8 +3151,15 @@ namespace Burner
                                 }
                                 // A 0F record switches the selected chip, which rebuilds the
                                 // buffer. Records of other types are ignored here, and the data
-                                // itself is loaded afterwards through controller.openFile.
-                                this.changeSelectShip(chipInfoManage.getChipByName(Data));
+                                // itself is loaded afterwards through controller.openFile. A chip
+                                // that is not in the list stops the load.
+                                ChipInformation chip = chipInfoManage.getChipByName(Data);
+                                if (chip == null)
+                                {
+                                    MessageBox.Show("不支持芯片类型：" + Data, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
+                                    return;
+                                }
+                                this.changeSelectShip(chip);
                                 break;
                             }
                         case ("0E"):
@@ -3508,9 +3515,9 @@ namespace Burner
                     {
                         sName1 = sName1.Substring(1);
                     }
-                    // The project name is the file name up to its first dot. A name with no dot
-                    // makes IndexOf return -1, and Substring then throws.
-                    sName1 = sName1.Substring(0, sName1.IndexOf(".")); 
+                    // The project name is the file name up to its last dot. A name with no dot
+                    // makes LastIndexOf return -1, and Substring then throws.
+                    sName1 = sName1.Substring(0, sName1.LastIndexOf(".")); 
                     this.CommandSaveAsProject(sName1, path);
                 }
             }
@@ -3536,6 +3543,7 @@ namespace Burner
             String sData = "";
             this.CurrentProject.Path = Directory.GetParent(file).ToString(); 
             XmlNodeList children = root.ChildNodes;
+            ChipInformation lastChip = this.CurrentChip;
             // First pass selects the chip. The second pass needs it, because the other fields are
             // applied to CurrentChip.
             foreach (XmlNode child in children)
@@ -3547,6 +3555,13 @@ namespace Burner
                         this.CurrentChip = this.chipInfoManage.getChipByName(this.CurrentProject.ChipName);
                         break;
                 }
+            }
+            // A chip that is not in the list keeps the current chip and loads nothing.
+            if (this.CurrentChip == null)
+            {
+                this.CurrentChip = lastChip;
+                MessageBox.Show("不支持芯片类型：" + this.CurrentProject.ChipName, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
+                return;
             }
             foreach (XmlNode child in children)
             {

@@ -71,7 +71,8 @@ namespace Burner
         /// </summary>
         public void updateProgress()
         {
-            if (IsAutoUpdate)
+            // Without an expected time (waitTime 0) the bar has no speed and stays still.
+            if (IsAutoUpdate && waitTime > 0)
             {
                 progressBar.Value = (int)progress;
                 // This runs every 50 ms, so it adds 100 / waitTime per second. For example,

@@ -96,8 +96,8 @@ namespace Burner
         }
 
         /// <summary>
-        /// The insert position stays at the original length, so this appends length/2 spaces
-        /// (rounded up) to the end rather than between pairs, e.g. "ABCD" gives "ABCD  ".
+        /// Puts a space after each byte pair, working back from the end so that the earlier
+        /// positions stay put, e.g. "ABCD" gives "AB CD ".
         /// </summary>
         public string addSpace(string data)
         {
@@ -107,7 +107,7 @@ namespace Burner
             //插入空格
             for (int i = 0; i < length; i += 2)
             {
-                result = result.Insert(length, " ");           	
+                result = result.Insert(length - i, " ");           	
             }
             return result;
         }

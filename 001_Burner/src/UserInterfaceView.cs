@@ -181,7 +181,9 @@ namespace Burner
             tipsRichTextBox.AppendText(tips);
             tipsRichTextBox.AppendText("\n");
             lastLength = tips.Length;
-            tipsRichTextBox.Select(tipsRichTextBox.TextLength - tips.Length-1, tips.Length);
+            // A long tip may have been cut by the limit in TextChanged, so the start is kept at 0
+            // or more.
+            tipsRichTextBox.Select(Math.Max(0, tipsRichTextBox.TextLength - tips.Length-1), tips.Length);
             tipsRichTextBox.SelectionColor = System.Drawing.Color.Red;
             
             tipsRichTextBox.Select(tipsRichTextBox.TextLength, 0);
@@ -963,7 +965,7 @@ namespace Burner
                     {
                         projectName = projectName.Substring(1);
                     }
-                    projectName = projectName.Substring(0, projectName.IndexOf("."));
+                    projectName = projectName.Substring(0, projectName.LastIndexOf("."));
                     controller.getModel().SaveAsProject(projectName, dir);
                     MessageBox.Show("工程保存成功", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
                 }
@@ -986,7 +988,7 @@ namespace Burner
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 string fileName = openFileDialog1.FileName;
-                if(fileName.EndsWith(".xml"))
+                if(fileName.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
                 {
                     ToolFunction tf=ToolFunction.GetInstance();
                     if(tf.IsRightProjectFile(fileName))

@@ -38,12 +38,11 @@ namespace RegHRCC
                 Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(regKeyBase + "\\" + toolchain);
             }
             var list = new List<string>(regKey.GetSubKeyNames());
-            list.Sort();
+            list.Sort(compareVersions);
             string toolcode = "";
             if (list.Count != 0)
             {
-                // Ordinal sort puts the last name highest, so "HRCC v1.10" sorts before "HRCC
-                // v1.9" and a shorter prefix sorts first.
+                // The sort puts the highest version last, so "HRCC v1.10" sorts after "HRCC v1.9".
                 toolcode = list[list.Count - 1];
                 // Any subkey not starting with "HRCC" at the top of the sort leaves "current"
                 // empty rather than falling back to a lower entry. Key names are compared without
@@ -54,6 +53,18 @@ namespace RegHRCC
                 }
             }
             Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\" + regKeyBase, "current", toolcode);
+        }
+
+        // Key names are compared by the version after their "v"; a name without one is compared
+        // as text.
+        private static int compareVersions(string a, string b)
+        {
+            Version va, vb;
+            if (Version.TryParse(a.Substring(a.LastIndexOf('v') + 1), out va) && Version.TryParse(b.Substring(b.LastIndexOf('v') + 1), out vb))
+            {
+                return va.CompareTo(vb);
+            }
+            return string.CompareOrdinal(a, b);
         }
         static void Main(string[] args)
         {
@@ -90,8 +101,11 @@ namespace RegHRCC
                         install(ver);
                     }
                 }
-                catch (System.Exception)
+                catch (System.Exception e)
                 {
+                    // The failure is reported and the exit code says so.
+                    Console.Error.WriteLine(e.Message);
+                    Environment.ExitCode = 1;
                 }
         }
     }
