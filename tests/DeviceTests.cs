@@ -72,7 +72,7 @@ namespace Burner.Tests
                 app.Click("chipProgramButton");
                 StringAssert.Contains(App.Text("commandType23"), app.Tips);
 
-                app.Model.changeSelectShip(app.Model.CurrentChip);
+                app.Model.changeSelectChip(app.Model.CurrentChip);
                 Assert.AreNotEqual(downloaded, app.BufferHex());
                 app.ReadChip();
                 Assert.AreEqual(downloaded, app.BufferHex());
@@ -85,7 +85,7 @@ namespace Burner.Tests
         {
             using (App app = new App())
             {
-                app.Model.changeSelectShip(app.Chip("HR7P298FGS"));
+                app.Model.changeSelectChip(app.Chip("HR7P298FGS"));
                 Assert.IsFalse(app.Item("downloadButton").Visible);
                 app.OpenFile(App.WriteHex("large.hex", 0x8000, 0x01, 0x02, 0x03, 0x04), DialogResult.No);
                 int programmed = app.Model.ProgramSuccessTimes;
@@ -111,7 +111,7 @@ namespace Burner.Tests
         {
             using (App app = new App())
             {
-                app.Model.changeSelectShip(app.Chip("HR7P201FHD"));
+                app.Model.changeSelectChip(app.Chip("HR7P201FHD"));
                 Assert.IsFalse(app.Item("downloadButton").Visible);
                 app.OpenFile(App.WriteHex("family.hex", 0x8000, 0x5A, 0xA5), DialogResult.No);
                 app.Click("chipEraseButton");
@@ -149,7 +149,7 @@ namespace Burner.Tests
                 StringAssert.Contains(App.Text("commandType26"), app.Tips);
 
                 app.Driver.Answer(DialogResult.OK);
-                app.Model.changeSelectShip(app.Chip("HR6P58S"));
+                app.Model.changeSelectChip(app.Chip("HR6P58S"));
                 Assert.AreEqual(App.Text("string089"), app.Driver.Messages.Single());
                 Assert.IsTrue(app.Item("btnOptionProgram").Visible);
                 Assert.IsFalse(app.Item("encryptProgramButton").Visible);
@@ -201,7 +201,7 @@ namespace Burner.Tests
         {
             using (App app = new App())
             {
-                app.Model.changeSelectShip(app.Chip("HR7P298FGS"));
+                app.Model.changeSelectChip(app.Chip("HR7P298FGS"));
                 app.Click("miEEPROM");
                 Assert.AreEqual(App.Text("string049"), app.Driver.Messages.Single());
             }
@@ -289,7 +289,7 @@ namespace Burner.Tests
         {
             using (App app = new App())
             {
-                app.Model.changeSelectShip(app.Chip("HR7P153FSS"));
+                app.Model.changeSelectChip(app.Chip("HR7P153FSS"));
                 app.Driver.On<AutoNumSetForm>(form =>
                 {
                     App.Control<RadioButton>(form, "rbAutoNumOffline").Checked = true;

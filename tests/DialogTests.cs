@@ -68,7 +68,7 @@ namespace Burner.Tests
                 foreach (ChipInformation chip in app.Model.getChipInfoList())
                 {
                     app.Driver.Answer(DialogResult.OK);
-                    app.Model.changeSelectShip(chip);
+                    app.Model.changeSelectChip(chip);
                     StringAssert.StartsWith(chip.ChipName + " ：" + chip.RomCapacity + " word", app.Find<TextBox>("chipInformationTB").Text);
                     string shown = null;
                     app.Driver.On<OptionForm>(form =>
@@ -139,7 +139,7 @@ namespace Burner.Tests
                 app.Click("setOptionButton");
                 Assert.AreEqual("FOSC：" + App.Text("string091"), app.Driver.Messages[0]);
 
-                app.Model.changeSelectShip(app.Chip("HR7P153FSS"));
+                app.Model.changeSelectChip(app.Chip("HR7P153FSS"));
                 app.Driver.On<OptionForm>(form =>
                 {
                     TextBox input = App.Field<TextBox[]>(form, "tbArray")[0];

@@ -124,7 +124,7 @@ namespace Burner.Tests
         {
             using (App app = new App())
             {
-                app.Model.changeSelectShip(app.Chip("HR7P298FGS"));
+                app.Model.changeSelectChip(app.Chip("HR7P298FGS"));
                 app.Model.bufferData.loadHexFile(App.WriteHex("project.hex", 0x40, 0x11, 0x22));
                 app.Model.CurrentChip.UserID = "12345678";
                 app.Model.CurrentChip.OptionBitList.Single(b => b.Name == "WDTE").ValueBit = 0;
@@ -138,7 +138,7 @@ namespace Burner.Tests
                 Assert.AreEqual("工程保存成功", app.Driver.Messages.Last());
                 StringAssert.Contains("<projectName>my.demo</projectName>", File.ReadAllText(Path.Combine(folder, "my.demo.xml")));
 
-                app.Model.changeSelectShip(app.Chip("HR7P187F4D1"));
+                app.Model.changeSelectChip(app.Chip("HR7P187F4D1"));
                 app.Driver.ChooseFile(Path.Combine(folder, "my.demo.xml"));
                 app.Click("miLoadProjectFile");
 

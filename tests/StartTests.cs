@@ -14,7 +14,7 @@ namespace Burner.Tests
             using (App other = new App())
             {
                 // The device is left holding another chip's information.
-                other.Model.changeSelectShip(other.Chip("HR6P58S"));
+                other.Model.changeSelectChip(other.Chip("HR6P58S"));
             }
             using (App app = new App())
             {
@@ -42,7 +42,7 @@ namespace Burner.Tests
             using (App app = new App())
             {
                 app.Model.AddChipToRecord(app.Chip("HR6P58S"));
-                app.Model.changeSelectShip(app.Chip("HR7P298FGS"));
+                app.Model.changeSelectChip(app.Chip("HR7P298FGS"));
                 app.Model.autoRunItem[0] = app.Model.allAutoItem[3];
                 app.Driver.Answer(DialogResult.No);
                 app.Click("miExitSystem");

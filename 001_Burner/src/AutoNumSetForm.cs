@@ -173,10 +173,10 @@ namespace Burner
                 }
 
                 // 地址范围判断
-                var temp = Convert.ToInt32(tbStartAddress.Text, 16);
+                var startAddress = Convert.ToInt32(tbStartAddress.Text, 16);
                 // Valid addresses run from 0 to RomCapacity - 1. An address equal to the capacity
                 // is already past the end.
-                if (temp >= model.CurrentChip.RomCapacity)
+                if (startAddress >= model.CurrentChip.RomCapacity)
                 {
                     MessageBox.Show("首地址超过芯片容量", "",
                                     MessageBoxButtons.OK,
@@ -206,8 +206,8 @@ namespace Burner
                 }
 
                 // 地址范围判断
-                var temp1 = Convert.ToInt32(tbEndAddress.Text, 16);
-                if (temp1 >= model.CurrentChip.RomCapacity)
+                var endAddress = Convert.ToInt32(tbEndAddress.Text, 16);
+                if (endAddress >= model.CurrentChip.RomCapacity)
                 {
                     MessageBox.Show("结束地址超过芯片容量", "",
                                     MessageBoxButtons.OK,
@@ -218,11 +218,11 @@ namespace Burner
 
                 // This parses the same text as above. Both addresses are already checked as hex
                 // and in range at this point.
-                var bitStart = Convert.ToInt32(tbStartAddress.Text, 16);
-                var bitEnd = Convert.ToInt32(tbEndAddress.Text, 16);
+                var rangeStart = Convert.ToInt32(tbStartAddress.Text, 16);
+                var rangeEnd = Convert.ToInt32(tbEndAddress.Text, 16);
 
                 // 判断开始地址是否小于结束地址
-                if (bitStart >= bitEnd)
+                if (rangeStart >= rangeEnd)
                 {
                     MessageBox.Show("开始地址应该小于结束地址", "",
                                     MessageBoxButtons.OK,
@@ -233,9 +233,9 @@ namespace Burner
 
                 // The byte count includes both ends. Example: 0x10 to 0x17 is 8 bytes, the largest
                 // width a UInt64 start value can fill.
-                var bitNum = bitEnd - bitStart + 1;
+                var byteCount = rangeEnd - rangeStart + 1;
                 // 自动序号地址宽度判断
-                if (bitNum > 8)
+                if (byteCount > 8)
                 {
                     MessageBox.Show("自动序号地址宽度过大", "",
                                     MessageBoxButtons.OK,
@@ -265,8 +265,8 @@ namespace Burner
                 }
 
                 // 判断起始序号不能为负数
-                var bitValue = Convert.ToUInt64(tbStartValue.Text, 16);
-                if (bitValue < 0)
+                var startValue = Convert.ToUInt64(tbStartValue.Text, 16);
+                if (startValue < 0)
                 {
                     MessageBox.Show("开始序号必须大于0", "",
                                     MessageBoxButtons.OK,
@@ -319,11 +319,11 @@ namespace Burner
         {
             // The allowed start value length depends on both addresses, so an edit to either one
             // recomputes it.
-            SetStartAddressMaxLen();
+            SetStartValueMaxLen();
         }
 
         //设置自动序号起始值文本框的字符长度
-        public void SetStartAddressMaxLen()
+        public void SetStartValueMaxLen()
         {
             string startAddress = this.tbStartAddress.Text;
             string endAddress = this.tbEndAddress.Text;
@@ -332,16 +332,16 @@ namespace Burner
                 && (tool.IsHexNum(startAddress))
                 && (tool.IsHexNum(endAddress)))
             {
-                int startValue = Convert.ToInt32(startAddress, 16);
-                int endValue = Convert.ToInt32(endAddress, 16);
+                int start = Convert.ToInt32(startAddress, 16);
+                int end = Convert.ToInt32(endAddress, 16);
                 // MaxLength is only changed for a range of 2 to 8 bytes. For any other range, the
                 // previous limit stays in place.
-                if ((endValue > startValue) && ((endValue - startValue) <= 7))
+                if ((end > start) && ((end - start) <= 7))
                 {
                     // Each address in the range holds one byte, which is two hex digits. So the
                     // start value may have (end - start + 1) * 2 digits. Example: start 0x10 and
                     // end 0x13 give 4 bytes, so MaxLength is 8.
-                    tbStartValue.MaxLength = (endValue - startValue) * 2 + 2;
+                    tbStartValue.MaxLength = (end - start) * 2 + 2;
                 }
             }
         }
@@ -350,7 +350,7 @@ namespace Burner
         {
             // An edit to the end address also changes the width, so the length limit is recomputed
             // here too.
-            SetStartAddressMaxLen();
+            SetStartValueMaxLen();
         }
 
         private void rbCloseAutoNum_CheckedChanged(object sender, EventArgs e)

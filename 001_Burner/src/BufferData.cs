@@ -772,17 +772,17 @@ namespace Burner
                 // A row holds 16 bytes, and col/2 gives the byte within the row. Dividing by 2
                 // again gives the word address. For example, row 3, column 9 gives byte 52 and
                 // word 0x1A.
-                int tempErrorCode = row * 16 + col / 2;
-                String errorbufferString = tool.intToHex(tempErrorCode/2);
-                for(;errorbufferString.Length<8;)
+                int errorByteAddress = row * 16 + col / 2;
+                String errorAddressString = tool.intToHex(errorByteAddress/2);
+                for(;errorAddressString.Length<8;)
                 {
-                    errorbufferString="0"+errorbufferString;
+                    errorAddressString="0"+errorAddressString;
                 }
                 // The report shows the whole 4-character word that contains the mismatch.
                 col = col / 4 * 4;
                 String errorChipString = readArray[row, col] + "" + readArray[row, col + 1] + "" + readArray[row, col + 2] + "" + readArray[row, col + 3];
                 String errorDataString = hexArray[row, col] + "" + hexArray[row, col + 1] + "" + hexArray[row, col + 2] + "" + hexArray[row, col + 3];
-                information = "错误地址：" + errorbufferString.ToUpper() + "，芯片数据：" + errorChipString + ",缓冲区数据：" + errorDataString;
+                information = "错误地址：" + errorAddressString.ToUpper() + "，芯片数据：" + errorChipString + ",缓冲区数据：" + errorDataString;
             }
             return checkResult;
         }

@@ -18,12 +18,12 @@ namespace Burner
         {            
             // Plain chips load first, so getChipByName returns an entry from this file ahead of a
             // same-named entry in the option file.
-            loadOptionFile(System.Windows.Forms.Application.StartupPath + "\\data\\ChipInformation.xml");
-            loadOptionFile(System.Windows.Forms.Application.StartupPath + "\\data\\ChipInformationOpt.xml");     //新加入的带选项的chip信息
+            loadChipInfoFile(System.Windows.Forms.Application.StartupPath + "\\data\\ChipInformation.xml");
+            loadChipInfoFile(System.Windows.Forms.Application.StartupPath + "\\data\\ChipInformationOpt.xml");     //新加入的带选项的chip信息
         }
 
         /* 读取option文件config */
-        public void loadOptionFile(string file)
+        public void loadChipInfoFile(string file)
         {            
             XmlDocument doc = new XmlDocument();
             // With no resolver, external DTDs and entities are not fetched while the catalogue is
@@ -102,21 +102,21 @@ namespace Burner
                         break;
                 }
 
-                XmlNodeList option_bit = node.ChildNodes;
+                XmlNodeList childNodes = node.ChildNodes;
 
                 // 读取chip的所有option
-                foreach (XmlNode node_option_bit in option_bit)
+                foreach (XmlNode childNode in childNodes)
                 {
-                    switch (node_option_bit.Name)
+                    switch (childNode.Name)
                     {
                         case "optionBit":
                             OptionBit optionBit = new OptionBit();
-                            optionBit.Name = node_option_bit.Attributes["name"].Value;
-                            optionBit.SpecialType = int.Parse(node_option_bit.Attributes["specialType"].Value);
-                            optionBit.TextList = node_option_bit.Attributes["textlist"].Value;
-                            optionBit.Tip = node_option_bit.Attributes["tips"].Value;
-                            string bitlist = node_option_bit.Attributes["bitList"].Value;
-                            string locationlist = node_option_bit.Attributes["locationList"].Value;
+                            optionBit.Name = childNode.Attributes["name"].Value;
+                            optionBit.SpecialType = int.Parse(childNode.Attributes["specialType"].Value);
+                            optionBit.TextList = childNode.Attributes["textlist"].Value;
+                            optionBit.Tip = childNode.Attributes["tips"].Value;
+                            string bitlist = childNode.Attributes["bitList"].Value;
+                            string locationlist = childNode.Attributes["locationList"].Value;
                             // bitList and locationList are paired by index. locationList must have
                             // at least as many entries as bitList, or indexing it throws. Extra
                             // locations are ignored.
@@ -137,61 +137,61 @@ namespace Burner
                             break;
                         case "inputConfig":     // 如果是输入型数据，需要在这里增加数据
                             InputConfig optionInput = new InputConfig();
-                            optionInput.Name = node_option_bit.Attributes["name"].Value;
-                            optionInput.SpecialType = int.Parse(node_option_bit.Attributes["specialType"].Value);
-                            optionInput.DefaultValue = node_option_bit.Attributes["defaultText"].Value;
+                            optionInput.Name = childNode.Attributes["name"].Value;
+                            optionInput.SpecialType = int.Parse(childNode.Attributes["specialType"].Value);
+                            optionInput.DefaultValue = childNode.Attributes["defaultText"].Value;
                             optionInput.CurrentValue = optionInput.DefaultValue;
-                            optionInput.Tip = node_option_bit.Attributes["tip"].Value;
-                            optionInput.Location = int.Parse(node_option_bit.Attributes["location"].Value);
-                            optionInput.ByteNum = int.Parse(node_option_bit.Attributes["byteNum"].Value);
-                            optionInput.Min = int.Parse(node_option_bit.Attributes["min"].Value);
-                            optionInput.Max = int.Parse(node_option_bit.Attributes["max"].Value);
+                            optionInput.Tip = childNode.Attributes["tip"].Value;
+                            optionInput.Location = int.Parse(childNode.Attributes["location"].Value);
+                            optionInput.ByteNum = int.Parse(childNode.Attributes["byteNum"].Value);
+                            optionInput.Min = int.Parse(childNode.Attributes["min"].Value);
+                            optionInput.Max = int.Parse(childNode.Attributes["max"].Value);
                             chip.InputTypeList.Add(optionInput);
                             break;
                         case "optionString":
                             // If this element is absent, OptionString keeps whatever the
                             // ChipInformation constructor set.
-                            chip.DefaultOptString = node_option_bit.InnerText;
+                            chip.DefaultOptString = childNode.InnerText;
                             chip.OptionString = chip.DefaultOptString;
                             break;
                         case "optionProgram":
                             // Comparison ignores case. Surrounding whitespace in the text makes
                             // the match fail.
-                            if(node_option_bit.InnerText.ToUpper() == "TRUE")
+                            if(childNode.InnerText.ToUpper() == "TRUE")
                             {
                                 chip.NeedOptionProgram = true;
                             }
                             break;
                         case "encryptProgram":
-                            if (node_option_bit.InnerText.ToUpper() == "FALSE")
+                            if (childNode.InnerText.ToUpper() == "FALSE")
                             {
                                 chip.NeedEncryptProgram = false;
                             }
                             break;
                         case "needDownload":
-                            if(node_option_bit.InnerText.ToUpper() == "FALSE")
+                            if(childNode.InnerText.ToUpper() == "FALSE")
                             {
                                 chip.NeedDownload = false;
                             }
                             break;
                         case "pictureName":
-                            chip.ChipPictureName = node_option_bit.InnerText;
+                            chip.ChipPictureName = childNode.InnerText;
                             break;
                         case "specialTip":
-                            chip.SpecialTip = node_option_bit.InnerText;
+                            chip.SpecialTip = childNode.InnerText;
                             break;
                         case "encyptType":
-                            chip.EncyptType = int.Parse(node_option_bit.InnerText);
-                            chip.EncryptLocation = int.Parse(node_option_bit.Attributes["location"].Value);
+                            chip.EncyptType = int.Parse(childNode.InnerText);
+                            chip.EncryptLocation = int.Parse(childNode.Attributes["location"].Value);
                             break;
                         case "offlineAutoNum":
-                            if(node_option_bit.InnerText.ToUpper() == "TRUE")
+                            if(childNode.InnerText.ToUpper() == "TRUE")
                             {
                                 chip.IsOfflineAutoNum = true;
                             }
                             break;
                         case "release":
-                            if(node_option_bit.InnerText.ToUpper() == "FALSE")
+                            if(childNode.InnerText.ToUpper() == "FALSE")
                             {
                                 chip.NeedRelease = false;
                             }

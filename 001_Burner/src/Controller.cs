@@ -14,7 +14,7 @@ namespace Burner
         /// Stays null until a form is assigned through EEPromForm. Calling setEEFormInformation
         /// before that throws a NullReferenceException.
         /// </summary>
-        private EEpromDataForm eeprom;          //eeprom编辑界面
+        private EEpromDataForm eepromForm;          //eeprom编辑界面
 
         public Controller(UserInterfaceView userInterface, IModel model)
         {
@@ -212,9 +212,9 @@ namespace Burner
         /// <summary>
         /// Only sets the view's flag. The view decides what the timer does with it.
         /// </summary>
-        public void setViewTimerPurse(bool flag)
+        public void setViewTimerPause(bool flag)
         {
-            userInterface.TimerPurseFlag = flag;
+            userInterface.TimerPauseFlag = flag;
         }
 
         public void exitSystem()
@@ -250,18 +250,18 @@ namespace Burner
         public void setEEFormInformation(string information)
         {
             // Requires EEPromForm to have been set to an open form first.
-            eeprom.setInformation(information);
+            eepromForm.setInformation(information);
         }
 
         public EEpromDataForm EEPromForm
         {
             get
             {
-                return eeprom;
+                return eepromForm;
             }
             set
             {
-                eeprom = value;
+                eepromForm = value;
             }
         }
 

@@ -110,7 +110,7 @@ namespace Burner
         /// Builds a project file for the named chip with the given option string at path; the
         /// returned int is the result code of that command.
         /// </summary>
-        int CommandGenerateProjectFile(String chipName,String opion, String path);
+        int CommandGenerateProjectFile(String chipName,String option, String path);
 
     }
 }

@@ -258,7 +258,7 @@ namespace Burner
             LoadConfigment();
 
             // Six slots, one for each entry of allAutoItem. An empty string marks an unused slot,
-            // and isLastItem and saveCurrentData depend on that marker.
+            // and updateAutoRunLastItem and saveCurrentData depend on that marker.
             this.autoRunItem = new String[6];
             for(int k=0;k<autoRunItem.Length;k++)
             {
@@ -324,17 +324,17 @@ namespace Burner
         {
             this.controller = controller;
 
-            string strPins ="";
+            string strEEProm ="";
             if (CurrentChip.HasEEProm)
             {
                 // Sizes are in words. Example: 4096 words gives "4 K" and 1536 words gives "1.5
                 // K", because the division is done in floating point.
-                strPins = " + " + CurrentChip.SizeEEProm + " word(" + CurrentChip.SizeEEProm / 1024.0 + " K) EE";
+                strEEProm = " + " + CurrentChip.SizeEEProm + " word(" + CurrentChip.SizeEEProm / 1024.0 + " K) EE";
             }
 
             string strChipInformation = this.currentChip.ChipName + " ：" +
                 this.currentChip.RomCapacity + " word(" + this.currentChip.RomCapacity /1024.0 + " K)" +
-                strPins +
+                strEEProm +
                 "，" + this.currentChip.EncapsulationType;
 
             controller.updateChipInformation(strChipInformation);
@@ -403,27 +403,27 @@ namespace Burner
             return this.chipInfoManage;
         }
 
-        public void changeSelectShip(ChipInformation chip)
+        public void changeSelectChip(ChipInformation chip)
         {
             this.currentChip = chip;
             
             
-            string strPins = "";
+            string strEEProm = "";
             if (CurrentChip.HasEEProm)
             {
-                strPins = " + " + CurrentChip.SizeEEProm + " word(" + CurrentChip.SizeEEProm / 1024.0 + " K)  EE";
+                strEEProm = " + " + CurrentChip.SizeEEProm + " word(" + CurrentChip.SizeEEProm / 1024.0 + " K)  EE";
             }
 
             string strChipInformation = currentChip.ChipName + " ：" +
                                         currentChip.RomCapacity + " word(" + currentChip.RomCapacity / 1024.0 + " K)" +
-                                        strPins +
+                                        strEEProm +
                                         "，" + currentChip.EncapsulationType;
 
             // 8-pin parts are shown without the package type.
             if ("8" == CurrentChip.Pins)
             {
                 strChipInformation = currentChip.ChipName + " ：" +
-                                     currentChip.RomCapacity + " word(" + currentChip.RomCapacity / 1024.0 + " K)" +strPins;
+                                     currentChip.RomCapacity + " word(" + currentChip.RomCapacity / 1024.0 + " K)" +strEEProm;
                                      
             }
 
@@ -855,11 +855,11 @@ namespace Burner
             sbMemoryData.Append(frame.Substring(22, 2048));
         }
 
-        public void analyseReadOption(string option)
+        public void analyseReadOption(string frame)
         {
             // Option data occupies 1024 hex characters from offset 22. Only the first
             // DefaultOptString.Length characters are shown, grouped in fours.
-            string strOption = option.Substring(22, 1024);
+            string strOption = frame.Substring(22, 1024);
             int OptionBitLength = CurrentChip.DefaultOptString.Length;
             string sRb = strOption.Substring(0, OptionBitLength);
             sRb = tool.AddSpaceToString(sRb, 4);
@@ -876,16 +876,16 @@ namespace Burner
             this.IsSuccess = true;
         }
 
-        public void analyseChipInformation(String option)
+        public void analyseChipInformation(String frame)
         {
             // Device-reported chip info: 4 characters of version, 4 of timing-file checksum, 2 of
             // timing serial number, then 32 characters holding the chip name as ASCII hex.
-            string strOption = option.Substring(22, 1024);
-            strOption = strOption.ToUpper();
-            string sVer = strOption.Substring(0, 4);
-            string sDataCheckSum1 = strOption.Substring(4, 4);
-            string sTimeSeriNum1 = strOption.Substring(8, 2);
-            string sName1 = strOption.Substring(10, 32);
+            string strChipInfo = frame.Substring(22, 1024);
+            strChipInfo = strChipInfo.ToUpper();
+            string sVer = strChipInfo.Substring(0, 4);
+            string sDataCheckSum1 = strChipInfo.Substring(4, 4);
+            string sTimeSeriNum1 = strChipInfo.Substring(8, 2);
+            string sName1 = strChipInfo.Substring(10, 32);
 
             try
             {
@@ -1111,14 +1111,14 @@ namespace Burner
         /// </summary>
         public void eraseChip()
         {
-            controller.setViewTimerPurse(true);
+            controller.setViewTimerPause(true);
             Thread eraseThread = new Thread(new ThreadStart(eraseChipFun));
             eraseThread.Start();
             controller.UserView.ThreadForm = new ThreadWaitForm(languageRes.getResString("string033"));
             // WaitTime is the dialog's expected duration. It does not limit the worker.
             controller.UserView.ThreadForm.WaitTime = 2;
             controller.UserView.ThreadForm.ShowDialog();
-            controller.setViewTimerPurse(false);
+            controller.setViewTimerPause(false);
         }
 
         public void spaceCheckFun()
@@ -1147,13 +1147,13 @@ namespace Burner
 
         public void spaceCheck()
         {
-            controller.setViewTimerPurse(true);
-            Thread eraseThread = new Thread(new ThreadStart(spaceCheckFun));
-            eraseThread.Start();
+            controller.setViewTimerPause(true);
+            Thread spaceCheckThread = new Thread(new ThreadStart(spaceCheckFun));
+            spaceCheckThread.Start();
             controller.UserView.ThreadForm = new ThreadWaitForm(languageRes.getResString("string035"));
             controller.UserView.ThreadForm.WaitTime = 3;
             controller.UserView.ThreadForm.ShowDialog();
-            controller.setViewTimerPurse(false);
+            controller.setViewTimerPause(false);
         }
 
         public void optionCheckFun()
@@ -1193,13 +1193,13 @@ namespace Burner
 
         public void readCheckSum()
         {
-            controller.setViewTimerPurse(true);
-            Thread eraseThread = new Thread(new ThreadStart(readCheckSumFun));
-            eraseThread.Start();
+            controller.setViewTimerPause(true);
+            Thread readCheckSumThread = new Thread(new ThreadStart(readCheckSumFun));
+            readCheckSumThread.Start();
             controller.UserView.ThreadForm = new ThreadWaitForm(languageRes.getResString("string037"));
             controller.UserView.ThreadForm.WaitTime = 15;
             controller.UserView.ThreadForm.ShowDialog();
-            controller.setViewTimerPurse(false);
+            controller.setViewTimerPause(false);
         }
 
         public void chipProgramFun()
@@ -1223,7 +1223,7 @@ namespace Burner
             // When the count limit is reached, no thread or dialog is created.
             if (CheckBeforeChipProgram())
             {
-                controller.setViewTimerPurse(true);
+                controller.setViewTimerPause(true);
                 Thread programThread = new Thread(new ThreadStart(ChipProgramFunNew));
                 programThread.Start();
                 controller.UserView.ThreadForm = new ThreadWaitForm(languageRes.getResString("string041"));
@@ -1241,7 +1241,7 @@ namespace Burner
 
                 }
                 controller.UserView.ThreadForm.ShowDialog();
-                controller.setViewTimerPurse(false);
+                controller.setViewTimerPause(false);
             }          
         }
 
@@ -1348,7 +1348,7 @@ namespace Burner
 
         public void ChipCheckNew()
         {
-            controller.setViewTimerPurse(true);
+            controller.setViewTimerPause(true);
             Thread checkThread = new Thread(new ThreadStart(ChipCheckFun));
             checkThread.Start();
             controller.UserView.ThreadForm = new ThreadWaitForm(languageRes.getResString("string043"));
@@ -1388,7 +1388,7 @@ namespace Burner
                 }             
             }
             controller.UserView.ThreadForm.ShowDialog();
-            controller.setViewTimerPurse(false);
+            controller.setViewTimerPause(false);
         }
 
         public void ChipCheckFun()
@@ -1518,13 +1518,13 @@ namespace Burner
 
         public void encryptProgram()
         {
-            controller.setViewTimerPurse(true);
+            controller.setViewTimerPause(true);
             Thread programThread = new Thread(new ThreadStart(encryptProgramFun));
             programThread.Start();
             controller.UserView.ThreadForm = new ThreadWaitForm("加密编程");
             controller.UserView.ThreadForm.WaitTime = 1;
             controller.UserView.ThreadForm.ShowDialog();
-            controller.setViewTimerPurse(false);
+            controller.setViewTimerPause(false);
         }
 
         public void clearEEBufferFun()
@@ -1544,13 +1544,13 @@ namespace Burner
 
         public void clearEEBuffer()
         {
-            controller.setViewTimerPurse(true);
+            controller.setViewTimerPause(true);
             Thread clearThread = new Thread(new ThreadStart(clearEEBufferFun));
             clearThread.Start();
             controller.UserView.ThreadForm = new ThreadWaitForm(languageRes.getResString("string047"));
             controller.UserView.ThreadForm.WaitTime = 20;
             controller.UserView.ThreadForm.ShowDialog();
-            controller.setViewTimerPurse(false);
+            controller.setViewTimerPause(false);
         }
 
         public void optionDownload()
@@ -1596,11 +1596,11 @@ namespace Burner
 
         public int getFirmwareVersion()
         {
-            int flag = 0;
+            int version = 0;
             // Work-state code 258 returns the device firmware version as an integer. Code 259
             // returns the hardware version.
-            DLLCaller.GetWorkState(258, out flag);
-            return flag;
+            DLLCaller.GetWorkState(258, out version);
+            return version;
         }
 
         public void updateHardwareVersion()
@@ -1720,7 +1720,7 @@ namespace Burner
                 {
                     // Must come before the step is built, because the beep and last-item trailer
                     // bytes depend on it.
-                    this.isLastItem(i);
+                    this.updateAutoRunLastItem(i);
                     if (IsAutoRunSuccess)
                     {
                         // Each case opens its own modal wait dialog, so steps run strictly one
@@ -1797,8 +1797,8 @@ namespace Burner
             string strfileName = StartUpPath + "\\data\\tmpFile.hex";
             Random rd = new Random();
             // Next(5) returns 0..4, so every value hits one of the cases below.
-            int iFileCount = rd.Next(5);
-            switch (iFileCount)
+            int iFileIndex = rd.Next(5);
+            switch (iFileIndex)
             {
                 case 0:
                     strfileName = StartUpPath + "\\data\\tmpFile1.hex";
@@ -2228,7 +2228,7 @@ namespace Burner
                 }
             }
                    
-            controller.setViewTimerPurse(true);
+            controller.setViewTimerPause(true);
             Thread downloadThread = new Thread(new ThreadStart(downloadHexDataFun));
             downloadThread.Start();
 
@@ -2237,7 +2237,7 @@ namespace Burner
             int waitTime = CurrentChip.RomCapacity / 8192 + 1;
             controller.UserView.ThreadForm.WaitTime = waitTime;
             controller.UserView.ThreadForm.ShowDialog();
-            controller.setViewTimerPurse(false);
+            controller.setViewTimerPause(false);
             // Options follow only after a successful data download, and the worker has finished by
             // the time ShowDialog returns.
             if (IsSuccess)
@@ -2363,7 +2363,7 @@ namespace Burner
             sbMemoryData.Clear();
             bufferData.InitReadDataArray();
 
-            string iAddress = "";
+            string sAddress = "";
             int iTongJi = 0;
             string sLength = "0400"; //长度，1024
             string sSendFrame = "";
@@ -2384,9 +2384,9 @@ namespace Burner
                 {
                     break;
                 }
-                iAddress = tool.intToHex(iTongJi);
-                for (; iAddress.Length < 8; iAddress = "0" + iAddress) ;
-                sSendFrame = strCommandHead + "270013" + iAddress + sLength;
+                sAddress = tool.intToHex(iTongJi);
+                for (; sAddress.Length < 8; sAddress = "0" + sAddress) ;
+                sSendFrame = strCommandHead + "270013" + sAddress + sLength;
                 // Only the first read frame carries the trailer flags. Later frames send zeros in
                 // that position.
                 if (flag)
@@ -2428,9 +2428,9 @@ namespace Burner
                     {
                         break;
                     }
-                    iAddress = tool.intToHex(iTongJi);
-                    for (; iAddress.Length < 8; iAddress = "0" + iAddress) ;
-                    sSendFrame = strCommandHead + "270013" + iAddress + sLength;
+                    sAddress = tool.intToHex(iTongJi);
+                    for (; sAddress.Length < 8; sAddress = "0" + sAddress) ;
+                    sSendFrame = strCommandHead + "270013" + sAddress + sLength;
                     
                     sSendFrame += "000000000000";
                     sSendFrame += tool.calCheckSum(sSendFrame);
@@ -2463,7 +2463,7 @@ namespace Burner
 
         public void readChipMemory()
         {
-            controller.setViewTimerPurse(true);
+            controller.setViewTimerPause(true);
             Thread readMemoryThread = new Thread(new ThreadStart(readChipMemoryFun));
             readMemoryThread.Start();
 
@@ -2471,7 +2471,7 @@ namespace Burner
             int waitTime = (CurrentChip.RomCapacity / 4096 + 1);
             controller.UserView.ThreadForm.WaitTime = waitTime;
             controller.UserView.ThreadForm.ShowDialog();
-            controller.setViewTimerPurse(false);
+            controller.setViewTimerPause(false);
             // The buffer is only replaced with read-back data after a complete read.
             if (IsSuccess)
             {
@@ -2668,14 +2668,14 @@ namespace Burner
 
         public void downloadChipInfoAndTimeFile()
         {
-            controller.setViewTimerPurse(true);
+            controller.setViewTimerPause(true);
             Thread downloadThread = new Thread(new ThreadStart(downloadChipInfoAndTimeFileFun));
             downloadThread.Start();
 
             controller.UserView.ThreadForm = new ThreadWaitForm(languageRes.getResString("string061"));
             controller.UserView.ThreadForm.WaitTime = 3;
             controller.UserView.ThreadForm.ShowDialog();
-            controller.setViewTimerPurse(false);
+            controller.setViewTimerPause(false);
         }
 
         /// <summary>
@@ -2815,7 +2815,7 @@ namespace Burner
             int mcnt = this.autoRunItem.Count();
             for (int i = 0; i < mcnt; i++)
             {
-                this.isLastItem(i);
+                this.updateAutoRunLastItem(i);
                 if (IsAutoRunSuccess)
                 {
                     switch (getAutoItemId(this.autoRunItem[i]))
@@ -2865,7 +2865,7 @@ namespace Burner
         /// An item is the last when the next slot is empty and the previous one is not. This relies
         /// on selections being packed from slot 0.
         /// </summary>
-        public void isLastItem(int i)
+        public void updateAutoRunLastItem(int i)
         {
             IsAutoRunLastItem = false;
             if (i == 0)
@@ -3001,13 +3001,13 @@ namespace Burner
             }
         }
 
-        public bool checkFrame(String Frame)
+        public bool checkFrame(String frame)
         {
             bool flag = true;
             // The last four characters are the checksum of everything before them. The comparison
             // ignores case on the computed side only.
-            string strFrame = Frame.Substring(Frame.Length - 4, 4);
-            if (tool.calCheckSum(Frame.Substring(0, Frame.Length - 4)).ToUpper() != strFrame)
+            string strCheckSum = frame.Substring(frame.Length - 4, 4);
+            if (tool.calCheckSum(frame.Substring(0, frame.Length - 4)).ToUpper() != strCheckSum)
             {
                 flag = false;
             }
@@ -3159,7 +3159,7 @@ namespace Burner
                                     MessageBox.Show("不支持芯片类型：" + Data, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2);
                                     return;
                                 }
-                                this.changeSelectShip(chip);
+                                this.changeSelectChip(chip);
                                 break;
                             }
                         case ("0E"):
@@ -3509,16 +3509,16 @@ namespace Burner
                     this.CurrentChip.UpdateOptionStringWithOption(option);
 
                     //获取工程文件名
-                    string sName = Directory.GetParent(path).ToString();
-                    string sName1 = path.Substring(sName.Length);
-                    if (sName1.StartsWith(Path.DirectorySeparatorChar.ToString()))
+                    string sFolder = Directory.GetParent(path).ToString();
+                    string sName = path.Substring(sFolder.Length);
+                    if (sName.StartsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        sName1 = sName1.Substring(1);
+                        sName = sName.Substring(1);
                     }
                     // The project name is the file name up to its last dot. A name with no dot
                     // makes LastIndexOf return -1, and Substring then throws.
-                    sName1 = sName1.Substring(0, sName1.LastIndexOf(".")); 
-                    this.CommandSaveAsProject(sName1, path);
+                    sName = sName.Substring(0, sName.LastIndexOf(".")); 
+                    this.CommandSaveAsProject(sName, path);
                 }
             }
             return flag;
@@ -3595,9 +3595,9 @@ namespace Burner
             }
             
             
-            // changeSelectShip creates a fresh buffer, so the program data must be loaded after
+            // changeSelectChip creates a fresh buffer, so the program data must be loaded after
             // it.
-            this.changeSelectShip(this.CurrentChip);
+            this.changeSelectChip(this.CurrentChip);
             this.bufferData.loadDataString(sData);
             this.CurrentChip.HaveLoadFile = true;
             UpdateInfoAfterSetOption();
@@ -3638,7 +3638,7 @@ namespace Burner
             for (; s.Length < 1024; s+="F");
             this.CurrentChip.OptionString = s;
             this.CurrentChip.updateWithOptionString(this.CurrentChip.OptionString);
-            this.changeSelectShip(this.CurrentChip);
+            this.changeSelectChip(this.CurrentChip);
             this.bufferData.loadHexFileConfig(file);
 
             this.CurrentChip.HaveLoadFile = true;
@@ -3672,7 +3672,7 @@ namespace Burner
                 
                 string tagType = "";
                 string Data = "";
-                string fileNumber="";
+                string segment="";
 
                 for (int i = 1; i < HexList.Length; i++)
                 {
@@ -3686,12 +3686,12 @@ namespace Burner
 
                         case ("04"):
                             {
-                                fileNumber = HexList[i].Substring(8, 4);
+                                segment = HexList[i].Substring(8, 4);
                                 break;
                             }
                         case ("00"):
                             {
-                                addr = fileNumber + addr;
+                                addr = segment + addr;
                                 // The old format keeps the chip name at segment FFFF, offset 0001.
                                 // Only the first half of the record data is taken.
                                 if (addr == "FFFF0001")
@@ -3710,7 +3710,7 @@ namespace Burner
 
         public string GetConfigFromOldProject(string file)
         {
-            string sName = "";
+            string sConfig = "";
 
             using (StreamReader sr = File.OpenText(file))
             {
@@ -3721,7 +3721,7 @@ namespace Burner
 
                 string tagType = "";
                 string Data = "";
-                string fileNumber = "";
+                string segment = "";
 
                 for (int i = 1; i < HexList.Length; i++)
                 {
@@ -3735,17 +3735,17 @@ namespace Burner
 
                         case ("04"):
                             {
-                                fileNumber = HexList[i].Substring(8, 4);
+                                segment = HexList[i].Substring(8, 4);
                                 break;
                             }
                         case ("00"):
                             {
-                                addr = fileNumber + addr;
+                                addr = segment + addr;
                                 // The old format keeps the configuration at segment FFFF, offset
                                 // 0000.
                                 if (addr == "FFFF0000")
                                 {
-                                    sName = Data;
+                                    sConfig = Data;
                                 }
                                 break;
                             }
@@ -3753,7 +3753,7 @@ namespace Burner
                 }
                 sr.Close();
             }
-            return sName;
+            return sConfig;
         }
 
         public void AddChipToRecord(ChipInformation chip)
@@ -3804,14 +3804,14 @@ namespace Burner
             dataString += "00000000";
             string sData = getAutoNumString();
             string sCheckSum = tool.calCheckSum(sData);
-            string sCheckSum1 = tool.notString(sData);
+            string sDataInverse = tool.notString(sData);
            
             // The serial value and its inverse are each padded with "F" to 32 characters before
             // being placed in the block.
             for (; sData.Length < 32; sData += "F") ;
-            for (; sCheckSum1.Length < 32; sCheckSum1 += "F") ;
+            for (; sDataInverse.Length < 32; sDataInverse += "F") ;
 
-            dataString += sData + "FFFFFFFF" + sCheckSum1;
+            dataString += sData + "FFFFFFFF" + sDataInverse;
             for (; dataString.Length < 1024; dataString += CurrentChip.DefaultFillString) ;
             strTemp += dataString;
             strTemp += sCheckSum;

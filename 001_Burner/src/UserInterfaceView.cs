@@ -13,9 +13,9 @@ namespace Burner
         private LanguageRes languageRes;
         private Controller controller;
         private int timeCount;
-        private Boolean timerPurseFlag;
-        private static DLLCaller.DelegateOnNotifyMsg mOnDeviceNotifyMsgDelegate;
-        DLLCaller.DelegateOnNotifyMsg mDelegateOnNotifyMsg = null;
+        private Boolean timerPauseFlag;
+        private static DLLCaller.DelegateOnNotifyMsg mOnAsyncDeviceNotifyMsgDelegate;
+        DLLCaller.DelegateOnNotifyMsg mOnDeviceNotifyMsgDelegate = null;
         private delegate void ControlWaitForm();
         private delegate void ThreadUpdateView(String information);
         private delegate void UpdateMassiveInfo(String str1, String str2, String str3);
@@ -26,7 +26,7 @@ namespace Burner
             threadUpadeView = new ThreadUpdateView(appendTipInformationNextLine);
             controlWaitForm=new ControlWaitForm(waitFormDispose);
             updateMassiveInfo=new UpdateMassiveInfo(updateMassiveNode);
-            TimerPurseFlag=false;
+            TimerPauseFlag=false;
             languageRes=LanguageRes.getInstance();
             switchLanguage();
 
@@ -34,10 +34,10 @@ namespace Burner
         }
         #endregion
 
-        public Boolean TimerPurseFlag
+        public Boolean TimerPauseFlag
         {
-            get { return timerPurseFlag; }
-            set { timerPurseFlag = value; }
+            get { return timerPauseFlag; }
+            set { timerPauseFlag = value; }
         }
 
         #region 窗口更新操作
@@ -290,7 +290,7 @@ namespace Burner
             if (chipSelectForm.DialogResult == DialogResult.OK )
             {
                 model.AddChipToRecord(model.CurrentChip);
-                model.changeSelectShip(model.CurrentChip);
+                model.changeSelectChip(model.CurrentChip);
             }
         }
 
@@ -346,9 +346,9 @@ namespace Burner
             int EnumSucceeded = DLLCaller.ResearchDeviceEx();
 
             int mDeviceCount = 0;
-            int ref64dVID = 0;
-            int ref64dPID = 0;
-            int ref64dBootPID = 0;
+            int vid = 0;
+            int pid = 0;
+            int bootPid = 0;
             StringBuilder devName = new StringBuilder(512);
             {
                 DLLCaller.GetDeviceCount(out mDeviceCount);
@@ -356,12 +356,12 @@ namespace Burner
                 {
                     if (DLLCaller.GetDeviceName(i, devName,devName.Capacity) == 0 &&
                         DLLCaller.GetDeviceTypeInfoEx(
-                        i, out ref64dVID, out ref64dPID, out ref64dBootPID) == 0)
+                        i, out vid, out pid, out bootPid) == 0)
                     {
                         appendTipInformationNextLine(devName.ToString());
-                        appendTipInformationNextLine("0X" + ref64dVID.ToString("X"));
-                        appendTipInformationNextLine("0X" + ref64dPID.ToString("X"));
-                        appendTipInformationNextLine("0X" + ref64dBootPID.ToString("X"));
+                        appendTipInformationNextLine("0X" + vid.ToString("X"));
+                        appendTipInformationNextLine("0X" + pid.ToString("X"));
+                        appendTipInformationNextLine("0X" + bootPid.ToString("X"));
                     }
                 }
             }
@@ -371,7 +371,7 @@ namespace Burner
         /// </summary>
         private void connectTimer_Tick(object sender, EventArgs e)
         {
-            if(TimerPurseFlag)
+            if(TimerPauseFlag)
             {
                 return;
             }
@@ -406,26 +406,26 @@ namespace Burner
             DLLCaller.GetDeviceCount(out mDeviceCount);
             for (int i = 0; i < mDeviceCount; i++)
             {
-                int ref64dVID, ref64dPID, ref64dBootPID;
-                if (DLLCaller.GetDeviceTypeInfoEx(i, out ref64dVID, out ref64dPID, out ref64dBootPID) == 0)
+                int vid, pid, bootPid;
+                if (DLLCaller.GetDeviceTypeInfoEx(i, out vid, out pid, out bootPid) == 0)
                 {
-                    if (ref64dVID == 0xF01)
+                    if (vid == 0xF01)
                     {
                         updateConnectState(languageRes.getResString("stateBar05"));
                     }
-                    else if (ref64dVID == 0xF02 )
+                    else if (vid == 0xF02 )
                     {
                         updateConnectState(languageRes.getResString("stateBar06"));
                     }
-                    else if (ref64dVID == 0x501)
+                    else if (vid == 0x501)
                     {
-                        if (DLLCaller.OpenDevice(ref64dVID, ref64dPID, ref64dBootPID) == 0)//OpenDevice()=0打开连接成功，设置工作状态
+                        if (DLLCaller.OpenDevice(vid, pid, bootPid) == 0)//OpenDevice()=0打开连接成功，设置工作状态
                         {
                             connectStateLabel.ForeColor = System.Drawing.Color.Blue;
                             updateConnectState(languageRes.getResString("stateBar04"));
                             {
-                                mOnDeviceNotifyMsgDelegate = new DLLCaller.DelegateOnNotifyMsg(OnAsyncDeviceNotifyMsg);
-                                DLLCaller.SetNotifyCallback(mOnDeviceNotifyMsgDelegate, IntPtr.Zero);
+                                mOnAsyncDeviceNotifyMsgDelegate = new DLLCaller.DelegateOnNotifyMsg(OnAsyncDeviceNotifyMsg);
+                                DLLCaller.SetNotifyCallback(mOnAsyncDeviceNotifyMsgDelegate, IntPtr.Zero);
                                 controller.checkFirmwareVersion();
                                 controller.checkChipInfo();
                             }
@@ -459,10 +459,10 @@ namespace Burner
         private int OnAsyncDeviceNotifyMsg(int iMsgID, int iParam, IntPtr pParam)
         {
             //处理设备推送上来的动态消息
-            if (mDelegateOnNotifyMsg == null)
-                mDelegateOnNotifyMsg = new DLLCaller.DelegateOnNotifyMsg(OnDeviceNotifyMsg);
+            if (mOnDeviceNotifyMsgDelegate == null)
+                mOnDeviceNotifyMsgDelegate = new DLLCaller.DelegateOnNotifyMsg(OnDeviceNotifyMsg);
 
-            BeginInvoke(mDelegateOnNotifyMsg, iMsgID, iParam, pParam);
+            BeginInvoke(mOnDeviceNotifyMsgDelegate, iMsgID, iParam, pParam);
             return 0;
         }
 

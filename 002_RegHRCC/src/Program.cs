@@ -5,12 +5,12 @@ namespace RegHRCC
 {
     class Program
     {
-        private static String curr_path = "";
+        private static String installPath = "";
         private static void install(string ver)
         {
             String regKeyBase = "HKEY_CURRENT_USER\\Software\\IXBEREX\\ToolChains";
             String toolchain = "HRCC " + ver.Trim();
-            Microsoft.Win32.Registry.SetValue(regKeyBase + "\\" + toolchain, "path", curr_path);
+            Microsoft.Win32.Registry.SetValue(regKeyBase + "\\" + toolchain, "path", installPath);
             // Versions starting "v1.0" omit HRCCLib from the supported tools; every other version
             // string gets all three.
             if (ver.StartsWith("v1.0", StringComparison.Ordinal))
@@ -71,8 +71,8 @@ namespace RegHRCC
             string ver = "";
             // The install folder recorded is the one holding this executable, not the working
             // directory.
-            curr_path = System.IO.Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
-            bool IS_UNINSTALL = false;
+            installPath = System.IO.Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
+            bool isUninstall = false;
             foreach (string arg in args)
             {
                 if (arg.StartsWith("-v", StringComparison.Ordinal))
@@ -82,17 +82,17 @@ namespace RegHRCC
                 }
                 else if (arg.StartsWith("-u", StringComparison.Ordinal))
                 {
-                    IS_UNINSTALL = true;
+                    isUninstall = true;
                 }
             }
             // Nothing is written without a "-v" version; "-u" alone does nothing.
-            if (ver == "" || curr_path == "")
+            if (ver == "" || installPath == "")
             {
                 return;
             }
                 try
                 {
-                    if (IS_UNINSTALL)
+                    if (isUninstall)
                     {
                         uninstall(ver);
                     }
