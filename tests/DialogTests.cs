@@ -74,7 +74,7 @@ namespace Burner.Tests
                     app.Driver.On<OptionForm>(form =>
                     {
                         shown = App.Control<TextBox>(form, "tbOption").Text.Replace(" ", "");
-                        App.Press(form, "okButtom");
+                        App.Press(form, "okButton");
                     });
                     app.Click("setOptionButton");
                     app.Driver.AssertDone();
@@ -93,7 +93,7 @@ namespace Burner.Tests
                 {
                     App.Control<ComboBox>(form, "WDTE").SelectedIndex = 0;
                     App.Control<ComboBox>(form, "CP").SelectedIndex = 0;
-                    App.Press(form, "okButtom");
+                    App.Press(form, "okButton");
                 });
                 app.Click("setOptionButton");
                 Assert.AreEqual("3FEB", app.Model.CurrentChip.CurrentOption);
@@ -111,7 +111,7 @@ namespace Burner.Tests
                 {
                     read = new[] { "WDTE", "CP", "FOSC" }.Select(n => App.Control<ComboBox>(form, n).Text).ToArray();
                     encrypted = App.Control<Label>(form, "lblChipEncrypt").Text;
-                    App.Press(form, "okButtom");
+                    App.Press(form, "okButton");
                 });
                 app.Click("readOptionButton");
 
@@ -131,9 +131,9 @@ namespace Burner.Tests
                 app.Driver.On<OptionForm>(form =>
                 {
                     App.Control<ComboBox>(form, "FOSC").SelectedIndex = 2;
-                    App.Press(form, "okButtom");
+                    App.Press(form, "okButton");
                     App.Control<ComboBox>(form, "FOSC").SelectedIndex = 3;
-                    App.Press(form, "okButtom");
+                    App.Press(form, "okButton");
                 });
                 app.Driver.Answer(DialogResult.OK);
                 app.Click("setOptionButton");
@@ -144,11 +144,11 @@ namespace Burner.Tests
                 {
                     TextBox input = App.Field<TextBox[]>(form, "tbArray")[0];
                     input.Text = "8";
-                    App.Press(form, "okButtom");
+                    App.Press(form, "okButton");
                     input.Text = "F5";
-                    App.Press(form, "okButtom");
+                    App.Press(form, "okButton");
                     input.Text = "20";
-                    App.Press(form, "okButtom");
+                    App.Press(form, "okButton");
                 });
                 app.Driver.Answer(DialogResult.OK, DialogResult.OK);
                 app.Click("setOptionButton");
@@ -217,7 +217,7 @@ namespace Burner.Tests
                     App.Control<NumericUpDown>(form, "nudMaxProgramTimes").Value = 0;
                     App.Press(form, "btnOK");
                 });
-                app.Click("miProgromRecord");
+                app.Click("miProgramRecord");
                 app.Click("chipProgramButton");
                 StringAssert.Contains(App.Text("commandType23"), app.Tips);
                 app.ClearTips();
@@ -231,7 +231,7 @@ namespace Burner.Tests
                     shown = App.Control<TextBox>(form, "tbProgramTimes").Text;
                     App.Press(form, "btnCancel");
                 });
-                app.Click("miProgromRecord");
+                app.Click("miProgramRecord");
                 Assert.AreEqual("1", shown);
             }
         }

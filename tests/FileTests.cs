@@ -30,7 +30,7 @@ namespace Burner.Tests
                     shown = row(App.Control<DataGridView>(form, "dvData"), 2);
                     App.Press(form, "btnOK");
                 });
-                app.Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
+                app.Driver.On<OptionForm>(form => App.Press(form, "okButton"));
                 app.Driver.Answer(DialogResult.Yes);
                 app.Click("openFileButton");
                 App.Pump(100);
@@ -57,7 +57,7 @@ namespace Burner.Tests
                 app.Driver.ChooseFile(hex);
                 app.Driver.Answer(DialogResult.OK, DialogResult.No);
                 app.Driver.On<DataEditForm>(form => App.Press(form, "btnOK"));
-                app.Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
+                app.Driver.On<OptionForm>(form => App.Press(form, "okButton"));
                 app.Click("openFileButton");
 
                 app.Driver.AssertDone();

@@ -168,7 +168,7 @@ namespace Burner.Tests
         public void OpenFile(string hex, DialogResult download)
         {
             Driver.On<DataEditForm>(form => App.Press(form, "btnOK"));
-            Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
+            Driver.On<OptionForm>(form => App.Press(form, "okButton"));
             Driver.Answer(download);
             Controller.openFile(hex);
             Pump(50);
@@ -181,7 +181,7 @@ namespace Burner.Tests
                 App.Control<DataGridView>(form, "dvData").Rows[row].Cells[column].Value = value;
                 App.Press(form, "btnOK");
             });
-            Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
+            Driver.On<OptionForm>(form => App.Press(form, "okButton"));
             Driver.Answer(download);
             Click("dataEditButton");
         }
@@ -192,7 +192,7 @@ namespace Burner.Tests
         public void ReadChip()
         {
             Driver.On<DataEditForm>(form => App.Press(form, "btnOK"));
-            Driver.On<OptionForm>(form => App.Press(form, "okButtom"));
+            Driver.On<OptionForm>(form => App.Press(form, "okButton"));
             Click("readChipButton");
             Pump(50);
         }

@@ -103,7 +103,7 @@ namespace Burner
 
             // NumericUpDown throws ArgumentOutOfRangeException if the value is outside its range.
             // The stored count must be between 1 and 9999999.
-            nudOfflineNum.Value = (decimal)model.AutoNumOfflintMaxTime; 
+            nudOfflineNum.Value = (decimal)model.AutoNumOfflineMaxTime; 
 
             // 起始地址和结束地址是否非活动状态
             if (rbCloseAutoNum.Checked)
@@ -289,7 +289,7 @@ namespace Burner
             // the start value.
             model.AutoNumValue = model.AutoNumStartValue;
 
-            model.AutoNumOfflintMaxTime = (int)nudOfflineNum.Value;
+            model.AutoNumOfflineMaxTime = (int)nudOfflineNum.Value;
 
             // 如果设置了脱机自动序号，则将收到的脱机自动序号参数传给主机端
             if (model.IsOfflineAutoNum)

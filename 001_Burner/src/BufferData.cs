@@ -97,7 +97,7 @@ namespace Burner
             readArray = new Char[MaxLine, 32];
             sbTimeFileData = new StringBuilder();
             //初始化芯片缓冲区
-            intiBuffer();
+            initBuffer();
             
         }
         /// <summary>
@@ -119,7 +119,7 @@ namespace Burner
         /// <summary>
         /// 初始化缓冲区数组
         /// </summary>
-        public void intiBuffer()
+        public void initBuffer()
         {
             for (int i = 0; i < MaxLine; i++)
             {

@@ -67,7 +67,7 @@ namespace Burner
                 chip.DefaultOption = node.Attributes["defaultOption"].Value;
                 chip.CurrentOption = chip.DefaultOption;
                 chip.OptionByteNum = int.Parse(node.Attributes["optionByteNum"].Value);
-                chip.CommmandBits = node.Attributes["commandBits"].Value;
+                chip.CommandBits = node.Attributes["commandBits"].Value;
                 chip.StartEEProm = int.Parse(node.Attributes["EEPromStart"].Value);
                 chip.SizeEEProm = int.Parse(node.Attributes["EEPromLen"].Value);
                 chip.HasEEProm = false;
@@ -76,13 +76,13 @@ namespace Burner
                 {
                     chip.HasEEProm = true;
                 }
-                chip.CommmandBits = node.Attributes["commandBits"].Value;
+                chip.CommandBits = node.Attributes["commandBits"].Value;
                 chip.OptionStringType = node.Attributes["optionStringType"].Value;
                 chip.OptionFillString = "FF";
                 // The fill word follows the command width, so unused bits stay set. For example,
                 // 14 bits gives 3FFF and 15 bits gives 7FFF. Width "0" fills with zeros, and any
                 // unknown width falls back to FFFF.
-                switch (chip.CommmandBits)
+                switch (chip.CommandBits)
                 {
                     case "0":
                         chip.DefaultFillString = "0000";
@@ -181,7 +181,7 @@ namespace Burner
                             chip.SpecialTip = childNode.InnerText;
                             break;
                         case "encyptType":
-                            chip.EncyptType = int.Parse(childNode.InnerText);
+                            chip.EncryptType = int.Parse(childNode.InnerText);
                             chip.EncryptLocation = int.Parse(childNode.Attributes["location"].Value);
                             break;
                         case "offlineAutoNum":

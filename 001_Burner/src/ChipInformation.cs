@@ -81,7 +81,7 @@ namespace Burner
         private List<InputConfig> inputTypeList;
 
 
-        private int encyptType;
+        private int encryptType;
 
         private int encryptLocation;
 
@@ -127,10 +127,10 @@ namespace Burner
             set { encryptLocation = value; }
         }
 
-        public int EncyptType
+        public int EncryptType
         {
-            get { return encyptType; }
-            set { encyptType = value; }
+            get { return encryptType; }
+            set { encryptType = value; }
         }
 
         public bool HaveLoadFile
@@ -270,7 +270,7 @@ namespace Burner
         /// <summary>
         /// 下载PVALUE命令，例如:FF0
         /// </summary>
-        public string CommmandBits
+        public string CommandBits
         {
             get { return commandBits; }
             set { commandBits = value; }

@@ -194,7 +194,7 @@ namespace Burner
             userInterface.updateFirmwareVer(information);
         }
 
-        public void updateHarwareVerInfo(string information)
+        public void updateHardwareVerInfo(string information)
         {
             userInterface.updateHardwareVer(information);
         }
@@ -222,7 +222,7 @@ namespace Burner
             model.exitModel();
         }
 
-        public void enterMassiveMamufacture()
+        public void enterMassiveManufacture()
         {
             model.enterMassiveMode();
         }

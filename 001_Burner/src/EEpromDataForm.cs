@@ -136,7 +136,7 @@ namespace Burner
             setErrorColor();
             rtbTips.Text = "";
             bool result = true;
-            string data = model.chekcEEPromData();
+            string data = model.checkEEPromData();
 
             if (null != data && "" != data)
             {
@@ -165,10 +165,10 @@ namespace Burner
                     setRightColor();
                     setInformation(languageRes.getResString("string087"));
                     // The model is told the outcome either way.
-                    model.conformEECheck(true);
+                    model.confirmEECheck(true);
                 }
                 else
-                    model.conformEECheck(false);
+                    model.confirmEECheck(false);
 
                 return;
             }

@@ -27,7 +27,7 @@ namespace Burner
         /// <summary>
         /// Receives the user's confirmation result for an EEPROM check.
         /// </summary>
-        void conformEECheck(bool result);
+        void confirmEECheck(bool result);
 
         //NEW ADD:14.12.7:快速生产加号
         void openAutoNumSetForm();
@@ -92,7 +92,7 @@ namespace Burner
         /// <summary>
         /// Reads back EEPROM contents and returns them as a string for comparison with the buffer.
         /// </summary>
-        string chekcEEPromData();
+        string checkEEPromData();
 
         void openEEPromEditor();
 

@@ -28,7 +28,7 @@ namespace Burner
         public const int EncryptType3 = 3;
         public const int EncryptType4 = 4;
 
-        public const int OperationDowload = 1;
+        public const int OperationDownload = 1;
         public const int OperationProgram = 2;
         public const int OperationCheck = 3;
 
@@ -67,7 +67,7 @@ namespace Burner
         private bool IsAutoRunSuccess=false;
         public bool IsSuccess = false;
         private bool IsAutoRunLastItem = false;
-        public int sucessTimes;
+        public int successTimes;
         private Controller controller;
         public ChipInfoManage chipInfoManage;
         public ChipInformation currentChip;
@@ -78,7 +78,7 @@ namespace Burner
         public string waitFormInformation;
         public RunParameter runPara;
         /// <summary>
-        /// Every outgoing frame starts with these four hex characters. analsyeDetail therefore
+        /// Every outgoing frame starts with these four hex characters. analyseDetail therefore
         /// finds the command type at character 4 of a reply.
         /// </summary>
         private string strCommandHead = "1905";
@@ -113,7 +113,7 @@ namespace Burner
         private int autoNumCount;
         private int autoNumIncrement = 1;
 
-        private int autoNumOfflintMaxTime=1;
+        private int autoNumOfflineMaxTime=1;
 
         public int AutoNumCount
         {
@@ -169,10 +169,10 @@ namespace Burner
             set { isOfflineAutoNum = value; }
         }
 
-        public int AutoNumOfflintMaxTime
+        public int AutoNumOfflineMaxTime
         {
-            get { return autoNumOfflintMaxTime; }
-            set { autoNumOfflintMaxTime = value; }
+            get { return autoNumOfflineMaxTime; }
+            set { autoNumOfflineMaxTime = value; }
         }
 
         public int AutoNumEndAddress
@@ -346,7 +346,7 @@ namespace Burner
             controller.updateCheckSumInformation(languageRes.getResString("string020") + "：0x" + strDataCheckSum);
 
             controller.updateAutoRunItem();
-            controller.updateHarwareVerInfo("硬件版本");
+            controller.updateHardwareVerInfo("硬件版本");
             controller.updateFirmwareVerInfo("固件版本");
         }
 
@@ -510,7 +510,7 @@ namespace Burner
                     this.controller.appendTipInformation(this.languageRes.getResString("frameState04"));
                     break;
                 case "05":
-                    this.analsyeDetail(frame);
+                    this.analyseDetail(frame);
                     break;
                 case "06":
                     // In mass-production mode status 06 comes back on every poll, so it is not
@@ -706,7 +706,7 @@ namespace Burner
             this.controller.appendTipInformation(strFalseData);
         }
 
-        public void analsyeDetail(string frame)
+        public void analyseDetail(string frame)
         {
             // Command type echoed by the device. It follows the four-character frame head.
             string commandType = frame.Substring(4, 2);
@@ -934,7 +934,7 @@ namespace Burner
             bool flag=false;
             // Unlisted encrypt types leave the result false. IsChipEncrypt is updated on every
             // call.
-            switch(CurrentChip.EncyptType)
+            switch(CurrentChip.EncryptType)
             {
                 case EncryptType0:
                     flag = IsEncrypt0();
@@ -1613,7 +1613,7 @@ namespace Burner
             // The four hex digits are shown as "d.ddd". Example: 0x1203 becomes "1203" and then
             // "1.203".
             sVersion = sVersion.Substring(0,1) + "."+ sVersion.Substring(1);
-            this.controller.updateHarwareVerInfo(this.languageRes.getResString("string079")+":"+sVersion);
+            this.controller.updateHardwareVerInfo(this.languageRes.getResString("string079")+":"+sVersion);
         }
 
         public void updateFirmware()
@@ -1767,14 +1767,14 @@ namespace Burner
 
         public void autoDownload()
         {
-            sucessTimes = 0;
+            successTimes = 0;
             // Stress loop: 10001 downloads of a randomly chosen test file, logging a running
             // success count.
             for (int i = 0; i < 10001; i++)
             {
                 downloadHexFileTest();
                 Thread.Sleep(100);
-                controller.appendTipInformation("下载次数：" + (i + 1) + ",成功次数：" + sucessTimes);
+                controller.appendTipInformation("下载次数：" + (i + 1) + ",成功次数：" + successTimes);
             }
             
         }
@@ -1833,7 +1833,7 @@ namespace Burner
             else
             {
                 controller.appendTipInformation("程序下载成功");
-                sucessTimes++;
+                successTimes++;
             }
         }
         
@@ -2689,12 +2689,12 @@ namespace Burner
             int massiveMakeSum = 0;
             int massiveTryTimes = 0;
             bool isFirstLookWork = true;
-            bool isFirstLookWaite = true;
+            bool isFirstLookWait = true;
 
             this.controller.appendTipInformation("------------------------------");
             this.controller.appendTipInformation(languageRes.getResString("string060"));
             chipExistFlag = false;
-            isFirstLookWaite = true;
+            isFirstLookWait = true;
             while (!chipExistFlag && massiveMode)
             {
                 ChipExist();
@@ -2724,7 +2724,7 @@ namespace Burner
                         massiveMakeSum++;                      
                     }
                     isFirstLookWork = true;
-                    isFirstLookWaite = true;
+                    isFirstLookWait = true;
                     // After a run, keep polling until the chip is removed, so one inserted chip is
                     // programmed only once.
                     while (chipExistFlag && massiveMode)
@@ -2755,11 +2755,11 @@ namespace Burner
                 }
                 else
                 {
-                    if (isFirstLookWaite)
+                    if (isFirstLookWait)
                     {
                         controller.appendTipInformation("------------------------------");
                         controller.appendTipInformation(this.languageRes.getResString("string054"));
-                        isFirstLookWaite = false;
+                        isFirstLookWait = false;
                     }
                 }
                 Thread.Sleep(500);
@@ -2931,7 +2931,7 @@ namespace Burner
 
         }
 
-        public string chekcEEPromData()
+        public string checkEEPromData()
         {
             this.strEEPromData = "";
             string strCommand = strCommandHead + "2D00130000000000000000";
@@ -2961,7 +2961,7 @@ namespace Burner
             this.sendCommand(flasheePromClear, 20, 2000);  
         }
 
-        public void conformEECheck(bool result)
+        public void confirmEECheck(bool result)
         {
             string sendStr = strCommandHead + "2E0013";
 
@@ -3794,7 +3794,7 @@ namespace Burner
             string sLength = System.Convert.ToString((AutoNumEndAddress - AutoNumStartAddress + 1) * 2, 16);
             for (; sLength.Length < 4; sLength = "0" + sLength) ;
             dataString += sLength;
-            string sMaxTime = System.Convert.ToString(this.AutoNumOfflintMaxTime, 16);
+            string sMaxTime = System.Convert.ToString(this.AutoNumOfflineMaxTime, 16);
             for (; sMaxTime.Length < 8; sMaxTime = "0" + sMaxTime) ;
             dataString += sMaxTime;          
             string sIncrement = Convert.ToString(this.AutoNumIncrement, 16);

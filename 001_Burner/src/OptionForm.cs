@@ -36,7 +36,7 @@ namespace Burner
         private ChipInformation chip;
         private ModelDLL model;
         private IContainer components;
-        private Button okButtom;
+        private Button okButton;
         private Button btnSetDefault;
         private GroupBox gbOK;
         private GroupBox optionGB;
@@ -49,7 +49,7 @@ namespace Burner
         private Label label3;
         private GroupBox gbInputConfig;
         private CheckBox cbUseidSaveCS;
-        private Label lblChecSum;
+        private Label lblCheckSum;
         private RichTextBox rtbOptionString;
         private Label lblChipEncrypt;
         private RichTextBox rtbOptionInfo;
@@ -73,7 +73,7 @@ namespace Burner
             bitArray = new OptionBit[bitNum];
             cbArray = new ComboBox[bitNum];
 
-            this.lblChecSum.Text = model.getDataCheckSum().ToUpper();
+            this.lblCheckSum.Text = model.getDataCheckSum().ToUpper();
 
             textNum = chip.InputTypeList.Count;
             if (textNum > 0)
@@ -91,7 +91,7 @@ namespace Burner
             int i = 0;
             int left = 5;
             int top = 32;
-            int topLable = 17;
+            int topLabel = 17;
             int topText = 25;
             int width = 440;
             int high = 25;
@@ -104,7 +104,7 @@ namespace Burner
                 tb.Text = obit.Name;
                 tb.ReadOnly = true;
                 tb.BorderStyle = BorderStyle.None;
-                tb.SetBounds(left + 210 * (i % 2), topLable + topText * (i / 2), 60, 30);
+                tb.SetBounds(left + 210 * (i % 2), topLabel + topText * (i / 2), 60, 30);
                 toolTip.SetToolTip(tb, obit.Tip);
 
                 //根据选项位的可选项目初始化下拉框
@@ -126,7 +126,7 @@ namespace Burner
 
                 // Two columns 210 pixels apart: even indexes go left, odd go right, and each pair
                 // of bits takes one 25-pixel row.
-                comb.SetBounds(70 + 210 * (i % 2), topLable + topText * (i / 2), 130, 30);
+                comb.SetBounds(70 + 210 * (i % 2), topLabel + topText * (i / 2), 130, 30);
 
                 bitArray[i] = obit;
                 cbArray[i] = comb;
@@ -143,8 +143,8 @@ namespace Burner
             }
 
             //设置提示信息框的位置
-            rtbOptionInfo.SetBounds(5, topLable + topText * (i / 2), width - 30, 40);
-            optionGB.SetBounds(left, top, width - 20, topLable + 5 + topText * ((i / 2) + i % 2) + 40);
+            rtbOptionInfo.SetBounds(5, topLabel + topText * (i / 2), width - 30, 40);
+            optionGB.SetBounds(left, top, width - 20, topLabel + 5 + topText * ((i / 2) + i % 2) + 40);
 
             //设置当前选项配置字的位置
             int curOption = top + topText * ((i / 2) + i % 2) + 25 + 40;
@@ -174,7 +174,7 @@ namespace Burner
                     //输入框值
                     TextBox tb = new TextBox();
                     tb.Text = config.CurrentValue;
-                    // Two hex digits per byte; okButtom_Click rejects any value whose length is
+                    // Two hex digits per byte; okButton_Click rejects any value whose length is
                     // not exactly this.
                     tb.MaxLength = 2 * config.ByteNum;
                     gbInputConfig.Controls.Add(tb);
@@ -202,7 +202,7 @@ namespace Burner
 
             //设置按钮的位置
             gbOK.SetBounds(left, curOption, width - 20, 50);
-            okButtom.SetBounds(210, 15, 70, 30);
+            okButton.SetBounds(210, 15, 70, 30);
             btnSetDefault.SetBounds(120, 15, 70, 30);
 
             //设置窗体的大小
@@ -256,7 +256,7 @@ namespace Burner
 
             //更新校验和
             string dataCheckSum = this.model.getDataCheckSum().ToUpper();
-            this.lblChecSum.Text = dataCheckSum;
+            this.lblCheckSum.Text = dataCheckSum;
             if (this.chip.IsUserIDSaveCheckSum == true)
             {
                 //UserID保存校验和的情况下要分解UserID
@@ -302,7 +302,7 @@ namespace Burner
         }
 
         //界面关闭前，保存选项字，芯片配置数据
-        private void okButtom_Click(object sender, EventArgs e)
+        private void okButton_Click(object sender, EventArgs e)
         {
 
 
@@ -371,7 +371,7 @@ namespace Burner
                 // carries the checksum even if the text box was never refreshed.
                 userID = userID.Substring(0, 2) + dataCheckSum.Substring(0, 2) + userID.Substring(4, 2) + dataCheckSum.Substring(2, 2);
                 this.chip.UserID = userID;
-                this.lblChecSum.Text = this.model.getDataCheckSum().ToUpper();
+                this.lblCheckSum.Text = this.model.getDataCheckSum().ToUpper();
             }
             else
             {
@@ -545,7 +545,7 @@ namespace Burner
 
             for (int i = 0; i < value.Length; i++)
             {
-                // An empty string passes this check; the length test in okButtom_Click is what
+                // An empty string passes this check; the length test in okButton_Click is what
                 // rejects empty input.
                 if (hexNum.Contains(value.Substring(i, 1)) == false)
                 {
@@ -618,7 +618,7 @@ namespace Burner
         public void switchLanguage()
         {
             //reload language resource
-            okButtom.Text = this.languageRes.getResString("btnOK");
+            okButton.Text = this.languageRes.getResString("btnOK");
         }
 
         public string getUserId()
@@ -744,14 +744,14 @@ namespace Burner
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OptionForm));
-            this.okButtom = new System.Windows.Forms.Button();
+            this.okButton = new System.Windows.Forms.Button();
             this.btnSetDefault = new System.Windows.Forms.Button();
             this.gbOK = new System.Windows.Forms.GroupBox();
             this.optionGB = new System.Windows.Forms.GroupBox();
             this.rtbOptionInfo = new System.Windows.Forms.RichTextBox();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.lblChecSum = new System.Windows.Forms.Label();
+            this.lblCheckSum = new System.Windows.Forms.Label();
             this.cbUseidSaveCS = new System.Windows.Forms.CheckBox();
             this.tbUserID = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -767,15 +767,15 @@ namespace Burner
             this.gbCurrentOption.SuspendLayout();
             this.SuspendLayout();
             // 
-            // okButtom
+            // okButton
             // 
-            this.okButtom.Location = new System.Drawing.Point(202, 10);
-            this.okButtom.Name = "okButtom";
-            this.okButtom.Size = new System.Drawing.Size(41, 23);
-            this.okButtom.TabIndex = 0;
-            this.okButtom.Text = "确定";
-            this.okButtom.UseVisualStyleBackColor = true;
-            this.okButtom.Click += new System.EventHandler(this.okButtom_Click);
+            this.okButton.Location = new System.Drawing.Point(202, 10);
+            this.okButton.Name = "okButton";
+            this.okButton.Size = new System.Drawing.Size(41, 23);
+            this.okButton.TabIndex = 0;
+            this.okButton.Text = "确定";
+            this.okButton.UseVisualStyleBackColor = true;
+            this.okButton.Click += new System.EventHandler(this.okButton_Click);
             // 
             // btnSetDefault
             // 
@@ -789,7 +789,7 @@ namespace Burner
             // 
             // gbOK
             // 
-            this.gbOK.Controls.Add(this.okButtom);
+            this.gbOK.Controls.Add(this.okButton);
             this.gbOK.Controls.Add(this.btnSetDefault);
             this.gbOK.Location = new System.Drawing.Point(5, 348);
             this.gbOK.Name = "gbOK";
@@ -819,7 +819,7 @@ namespace Burner
             // 
             // groupBox3
             // 
-            this.groupBox3.Controls.Add(this.lblChecSum);
+            this.groupBox3.Controls.Add(this.lblCheckSum);
             this.groupBox3.Controls.Add(this.cbUseidSaveCS);
             this.groupBox3.Controls.Add(this.tbUserID);
             this.groupBox3.Controls.Add(this.label1);
@@ -829,14 +829,14 @@ namespace Burner
             this.groupBox3.TabIndex = 7;
             this.groupBox3.TabStop = false;
             // 
-            // lblChecSum
+            // lblCheckSum
             // 
-            this.lblChecSum.AutoSize = true;
-            this.lblChecSum.Location = new System.Drawing.Point(320, 15);
-            this.lblChecSum.Name = "lblChecSum";
-            this.lblChecSum.Size = new System.Drawing.Size(41, 12);
-            this.lblChecSum.TabIndex = 3;
-            this.lblChecSum.Text = "label2";
+            this.lblCheckSum.AutoSize = true;
+            this.lblCheckSum.Location = new System.Drawing.Point(320, 15);
+            this.lblCheckSum.Name = "lblCheckSum";
+            this.lblCheckSum.Size = new System.Drawing.Size(41, 12);
+            this.lblCheckSum.TabIndex = 3;
+            this.lblCheckSum.Text = "label2";
             // 
             // cbUseidSaveCS
             // 

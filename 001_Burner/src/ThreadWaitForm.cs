@@ -36,7 +36,7 @@ namespace Burner
             this.information = information;
             tbInformation.Text = information + "：" + count + " " + languageRes.getResString("string040");
             // When false, timerProgress keeps firing but updateProgress does nothing. The bar is
-            // then driven only by SetCurrentValue and UpdateProgresssValue.
+            // then driven only by SetCurrentValue and UpdateProgressValue.
             IsAutoUpdate = flag;
             progressBar.Maximum = max;
         }
@@ -96,7 +96,7 @@ namespace Burner
         /// 进度值通过另外3个独立函数分别更新
         /// SetProgressBarMaxValue 设置进度条最大范围
         /// SetCurrentValue  设置当前进度值
-        /// UpdateProgresssValue  更新下一进度值
+        /// UpdateProgressValue  更新下一进度值
         /// </summary>
         /// <param name="value">进度条最大值</param>
         public void SetProgressBarMaxValue(int value)
@@ -117,7 +117,7 @@ namespace Burner
         /// <summary>
         /// 更新下一进度值
         /// </summary>
-        public void UpdateProgresssValue()
+        public void UpdateProgressValue()
         {
             // This steps by one and wraps to 0. For example, with Maximum 10 a value of 9 becomes
             // 0.

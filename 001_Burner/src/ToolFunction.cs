@@ -183,7 +183,7 @@ namespace Burner
         public int getFileType(string fileName)
         {
             int iRet = 0;
-            bool bEep=false,bStartAdress=false;
+            bool bEep=false,bStartAddress=false;
 
             using (StreamReader sr = File.OpenText(fileName))
             {
@@ -236,7 +236,7 @@ namespace Burner
 
                     if (address == "FFFF0000")
                     {
-                        bStartAdress = true;
+                        bStartAddress = true;
                     }
 
                     if (address == "FFFF0001")
@@ -251,7 +251,7 @@ namespace Burner
 
             // Returns 0 when no data record starts at FFFF0000, 1 when one does, and 2 when
             // records start at both FFFF0000 and FFFF0001; FFFF0001 alone still returns 0.
-            if (bStartAdress)
+            if (bStartAddress)
             {
                 if (bEep)
                 {

@@ -73,7 +73,7 @@ namespace Burner
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.端口设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.miRunPara = new System.Windows.Forms.ToolStripMenuItem();
-            this.miProgromRecord = new System.Windows.Forms.ToolStripMenuItem();
+            this.miProgramRecord = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.miAutoNumSet = new System.Windows.Forms.ToolStripMenuItem();
             this.miAutoNumAdd = new System.Windows.Forms.ToolStripMenuItem();
@@ -247,7 +247,7 @@ namespace Burner
             this.toolStripSeparator2,
             this.端口设置ToolStripMenuItem,
             this.miRunPara,
-            this.miProgromRecord,
+            this.miProgramRecord,
             this.toolStripSeparator9,
             this.miAutoNumSet,
             this.miAutoNumAdd,
@@ -340,12 +340,12 @@ namespace Burner
             this.miRunPara.Text = "运行参数(&P)";
             this.miRunPara.Click += new System.EventHandler(this.miRunPara_Click);
             // 
-            // miProgromRecord
+            // miProgramRecord
             // 
-            this.miProgromRecord.Name = "miProgromRecord";
-            this.miProgromRecord.Size = new System.Drawing.Size(142, 22);
-            this.miProgromRecord.Text = "编程次数控制";
-            this.miProgromRecord.Click += new System.EventHandler(this.miProgromRecord_Click);
+            this.miProgramRecord.Name = "miProgramRecord";
+            this.miProgramRecord.Size = new System.Drawing.Size(142, 22);
+            this.miProgramRecord.Text = "编程次数控制";
+            this.miProgramRecord.Click += new System.EventHandler(this.miProgramRecord_Click);
             // 
             // toolStripSeparator9
             // 
@@ -1308,7 +1308,7 @@ namespace Burner
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
-        private System.Windows.Forms.ToolStripMenuItem miProgromRecord;
+        private System.Windows.Forms.ToolStripMenuItem miProgramRecord;
         private System.Windows.Forms.ToolStripMenuItem miAutoNumSet;
         private System.Windows.Forms.ToolStripMenuItem miAutoNumAdd;
         private System.Windows.Forms.ToolStripMenuItem miAutoNumDecrease;

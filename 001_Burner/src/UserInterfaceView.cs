@@ -23,7 +23,7 @@ namespace Burner
         public UserInterfaceView()
         {
             InitializeComponent();
-            threadUpadeView = new ThreadUpdateView(appendTipInformationNextLine);
+            threadUpdateView = new ThreadUpdateView(appendTipInformationNextLine);
             controlWaitForm=new ControlWaitForm(waitFormDispose);
             updateMassiveInfo=new UpdateMassiveInfo(updateMassiveNode);
             TimerPauseFlag=false;
@@ -63,7 +63,7 @@ namespace Burner
             get { return this.threadWaitForm; }
             set { this.threadWaitForm = value; }
         }
-        private ThreadUpdateView threadUpadeView;
+        private ThreadUpdateView threadUpdateView;
         private ControlWaitForm controlWaitForm;
         private UpdateMassiveInfo updateMassiveInfo;
         public void waitFormDispose()
@@ -84,7 +84,7 @@ namespace Burner
         /// <param name="information">需要提示的信息</param>
         public void updateView(string information)
         {
-            Invoke(threadUpadeView,information);
+            Invoke(threadUpdateView,information);
 
         }
 
@@ -724,7 +724,7 @@ namespace Burner
 
 
             
-                Thread th = new Thread(controller.enterMassiveMamufacture);
+                Thread th = new Thread(controller.enterMassiveManufacture);
                 th.IsBackground = true;
                 th.Start();
                 ViewUpdateEnterMassiveMode();
@@ -758,7 +758,7 @@ namespace Burner
             miOptionSet.Enabled = false;
             miAutoItemSet.Enabled = false;
             miRunPara.Enabled = false;
-            miProgromRecord.Enabled = false;
+            miProgramRecord.Enabled = false;
             miAutoNumSet.Enabled = false;
             miAutoNumAdd.Enabled = false;
             miAutoNumDecrease.Enabled = false;
@@ -783,7 +783,7 @@ namespace Burner
             miOptionSet.Enabled = true;
             miAutoItemSet.Enabled = true;
             miRunPara.Enabled = true;
-            miProgromRecord.Enabled = true;
+            miProgramRecord.Enabled = true;
             miAutoNumSet.Enabled = true;
             miAutoNumAdd.Enabled = true;
             miAutoNumDecrease.Enabled = true;
@@ -816,7 +816,7 @@ namespace Burner
             menuItemMassive.Text = languageRes.getResString("menuItem14");
             miExitMassiveMode.Text = languageRes.getResString("menuItem15");
             miRunPara.Text = languageRes.getResString("menuItem16");
-            miProgromRecord.Text = languageRes.getResString("menuItem32");
+            miProgramRecord.Text = languageRes.getResString("menuItem32");
             miAutoNumSet.Text = languageRes.getResString("menuItem33");
             miAutoNumAdd.Text = languageRes.getResString("menuItem34");
             miAutoNumDecrease.Text = languageRes.getResString("menuItem35");
@@ -923,7 +923,7 @@ namespace Burner
 
         }
 
-        private void miProgromRecord_Click(object sender, EventArgs e)
+        private void miProgramRecord_Click(object sender, EventArgs e)
         {
             ProgramRecordForm form = new ProgramRecordForm(this.controller.getModel());
             form.ShowDialog();
