@@ -103,7 +103,7 @@ namespace Burner
 
             // NumericUpDown throws ArgumentOutOfRangeException if the value is outside its range.
             // The stored count must be between 1 and 9999999.
-            nudOfflineNum.Value = (decimal)model.AutoNumOfflineMaxTime; 
+            nudOfflineNum.Value = model.AutoNumOfflineMaxTime; 
 
             // 起始地址和结束地址是否非活动状态
             if (rbCloseAutoNum.Checked)

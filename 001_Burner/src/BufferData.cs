@@ -87,8 +87,7 @@ namespace Burner
             // divided by 8, rounded up. For example, a capacity of 18 * 1024 gives 2304 rows, and
             // a capacity of 1030 gives 128 rows plus 1 for the 6 leftover words, 129 in all.
             MaxLine = chipCapacity / 8;
-            int lastByte = chipCapacity % 8;
-            if (lastByte != 0)//不足8字节
+            if (chipCapacity % 8 != 0)//不足8字节
             {
                 MaxLine += 1;
             }
@@ -123,9 +122,9 @@ namespace Burner
         {
             for (int i = 0; i < MaxLine; i++)
             {
-                // The step is j += 3 then j++, so j moves 4 at a time: 0, 4, ..., 28. Each pass
+                // j moves 4 at a time: 0, 4, ..., 28. Each pass
                 // fills one 4-character word, and 8 passes cover all 32 columns of the row.
-                for (int j = 0; j < 29; j += 3, j++)
+                for (int j = 0; j < 29; j += 4)
                 {
                     // DefaultString must hold at least 4 characters, or ElementAt throws. Every
                     // word in the buffer starts as those first 4 characters.
@@ -143,7 +142,7 @@ namespace Burner
         {
             for (int i = 0; i < MaxLine; i++)
             {
-                for (int j = 0; j < 29; j += 3, j++)
+                for (int j = 0; j < 29; j += 4)
                 {
                     readArray[i, j] = defaultString.ElementAt(0);
                     readArray[i, j + 1] = defaultString.ElementAt(1);
@@ -193,7 +192,6 @@ namespace Burner
                 //计算校验和
                 for (int i = 1; i < strLine.Length; i++)
                 {
-                    string str = strLine[i];
                     bufLen = System.Convert.ToInt32(strLine[i].Substring(0, 2), 16);
                     // A record is the byte count, the 4-digit address, the type, then 2 * bufLen
                     // data characters. The 2-character checksum comes right after these.
@@ -213,7 +211,6 @@ namespace Burner
 
                 for (int i = 1; i < strLine.Length; i++)
                 {
-                    string str = strLine[i];
                     bufLen = System.Convert.ToInt32(strLine[i].Substring(0, 2), 16);
                     buf = strLine[i].Substring(2, 4);
                     type = strLine[i].Substring(6, 2);
@@ -308,7 +305,6 @@ namespace Burner
 
                 for (int i = 1; i < strLine.Length; i++)
                 {
-                    string str = strLine[i];
                     bufLen = System.Convert.ToInt32(strLine[i].Substring(0, 2), 16);
 
                     buf = strLine[i].Substring(2, 4);
@@ -377,8 +373,7 @@ namespace Burner
         public void loadDataString(string dataString)
         {
             //HR7P187
-            string s = dataString;
-            string[] strLine = s.Split(':');
+            string[] strLine = dataString.Split(':');
             int bufLen = 0;
             string buf = "";
             string addBuf = "";
@@ -393,7 +388,6 @@ namespace Burner
             //计算校验和
             for (int i = 1; i < strLine.Length; i++)
             {
-                string str = strLine[i];
                 bufLen = System.Convert.ToInt32(strLine[i].Substring(0, 2), 16);
                 string dataToCheckSum = strLine[i].Substring(0, 8 + 2 * bufLen);
                 string sum = tool.checkSumNot(dataToCheckSum).ToUpper();
@@ -409,7 +403,6 @@ namespace Burner
 
             for (int i = 1; i < strLine.Length; i++)
             {
-                string str = strLine[i];
                 bufLen = System.Convert.ToInt32(strLine[i].Substring(0, 2), 16);
                 buf = strLine[i].Substring(2, 4);
                 type = strLine[i].Substring(6, 2);
@@ -478,7 +471,7 @@ namespace Burner
             }
             for (int i = 0; i < romLine; i++)
             {
-                for (int j = 0; j < 29; j += 3, j++)
+                for (int j = 0; j < 29; j += 4)
                 {
                     // Full rows add all 8 words. In the last row, the bound against RomCapacity *
                     // 2 limits which words are added, so padding past the ROM is left out.
@@ -504,13 +497,13 @@ namespace Burner
                 }
             }
             //如果 芯片带EEPROM则添加EEPROM数值部分
-            if (currentChip.HasEEProm == true)
+            if (currentChip.HasEEProm)
             {
                 String eepromString = this.getEEPROMDataString();
                 int eepromLen = eepromString.Length;
                 // EEPROM data is summed one byte at a time (2 hex characters), while ROM is summed
                 // as byte values taken from each word.
-                for (int j = 0; j < eepromLen - 1; j++, j++)
+                for (int j = 0; j < eepromLen - 1; j += 2)
                 {
                     sum += System.Convert.ToInt32(eepromString.Substring(j, 2), 16);
                 }
@@ -542,8 +535,7 @@ namespace Burner
         /// <returns>十六进制形式的字符串</returns>
         public string intToHex(int num)
         {
-            string hexString = Convert.ToString(num, 16);
-            return hexString;
+            return Convert.ToString(num, 16);
         }
         /// <summary>
         /// 加载时间文件
@@ -587,7 +579,7 @@ namespace Burner
                             {
                                 // Bytes outside 10K to 28K - 1 are skipped. Byte address 10 * 1024
                                 // maps to index 0, two characters per byte.
-                                if (tempBufInt >= 10 << 10 && tempBufInt < 28 * 1024)
+                                if (tempBufInt >= 10 * 1024 && tempBufInt < 28 * 1024)
                                 {
                                     int index = (tempBufInt - 10 * 1024) * 2;
                                     tempDataArray[index] = valueString[j];
@@ -635,7 +627,7 @@ namespace Burner
                 //EB ED XX XX XX XX XX XX 00 00
                 for (int i = 0; i < 32; i++)
                 {
-                    hexArray[cnt, i] = tempSubString.ElementAt(10 + i + i / 2); ;
+                    hexArray[cnt, i] = tempSubString.ElementAt(10 + i + i / 2);
                 }
                 sb.Remove(0, 76);
                 cnt++;

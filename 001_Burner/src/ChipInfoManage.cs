@@ -76,7 +76,6 @@ namespace Burner
                 {
                     chip.HasEEProm = true;
                 }
-                chip.CommandBits = node.Attributes["commandBits"].Value;
                 chip.OptionStringType = node.Attributes["optionStringType"].Value;
                 chip.OptionFillString = "FF";
                 // The fill word follows the command width, so unused bits stay set. For example,

@@ -449,12 +449,10 @@ namespace Burner
                 foreach (int bit in optionBit.LocationTable.Keys)
                 {
                     BitLocation bitloc = (BitLocation)optionBit.LocationTable[bit];
-                    int loc = bitloc.WordNum;
-                    int bitloc1 = bitloc.BitNum;
                     // Bit positions are counted from the most significant end of each 16-bit word:
                     // word 1, bit 0 maps to binary index 16*1 + 15 = 31, the last bit of the
                     // second word.
-                    modifyStringBuilder(binaryStrB, 16 * loc + (15 - bitloc1), 1, valueString.Substring(bit, 1));
+                    modifyStringBuilder(binaryStrB, 16 * bitloc.WordNum + (15 - bitloc.BitNum), 1, valueString.Substring(bit, 1));
                 }
             }
             OptionString = binaryToHexString(binaryStrB.ToString());
@@ -502,9 +500,7 @@ namespace Burner
                 foreach (int bit in optionBit.LocationTable.Keys)
                 {
                     BitLocation bitloc = (BitLocation)optionBit.LocationTable[bit];
-                    int loc = bitloc.WordNum;
-                    int bitloc1 = bitloc.BitNum;
-                    modifyStringBuilder(binaryStrB, 16 * loc + (15 - bitloc1), 1, valueString.Substring(bit, 1));
+                    modifyStringBuilder(binaryStrB, 16 * bitloc.WordNum + (15 - bitloc.BitNum), 1, valueString.Substring(bit, 1));
                 }
             }
             OptionString = binaryToHexString(binaryStrB.ToString());
@@ -566,9 +562,7 @@ namespace Burner
                 foreach (int bit in optionBit.LocationTable.Keys)
                 {
                     BitLocation bitloc = (BitLocation)optionBit.LocationTable[bit];
-                    int loc = bitloc.WordNum;
-                    int bitloc1 = bitloc.BitNum;
-                    modifyStringBuilder(binaryStrB, 16 * loc + (15 - bitloc1), 1, valueString.Substring(bit, 1));
+                    modifyStringBuilder(binaryStrB, 16 * bitloc.WordNum + (15 - bitloc.BitNum), 1, valueString.Substring(bit, 1));
                 }
             }
             OptionString = binaryToHexString(binaryStrB.ToString());
@@ -600,9 +594,7 @@ namespace Burner
                 foreach (int bit in optionBit.LocationTable.Keys)
                 {
                     BitLocation bitloc = (BitLocation)optionBit.LocationTable[bit];
-                    int loc = bitloc.WordNum;
-                    int bitloc1 = bitloc.BitNum;
-                    modifyStringBuilder(binaryStrB, 16 * loc + (15 - bitloc1), 1, valueString.Substring(bit, 1));
+                    modifyStringBuilder(binaryStrB, 16 * bitloc.WordNum + (15 - bitloc.BitNum), 1, valueString.Substring(bit, 1));
                 }
             }
             OptionString = binaryToHexString(binaryStrB.ToString());
@@ -628,9 +620,7 @@ namespace Burner
                 foreach (int bit in optionBit.LocationTable.Keys)
                 {
                     BitLocation bitloc = (BitLocation)optionBit.LocationTable[bit];
-                    int loc = bitloc.WordNum;
-                    int bitloc1 = bitloc.BitNum;
-                    modifyStringBuilder(binaryStrB, 16 * loc + (15 - bitloc1), 1, valueString.Substring(bit, 1));
+                    modifyStringBuilder(binaryStrB, 16 * bitloc.WordNum + (15 - bitloc.BitNum), 1, valueString.Substring(bit, 1));
                 }
             }
             OptionString = binaryToHexString(binaryStrB.ToString());
@@ -653,9 +643,7 @@ namespace Burner
                 foreach (int bit in optionBit.LocationTable.Keys)
                 {
                     BitLocation bitloc = (BitLocation)optionBit.LocationTable[bit];
-                    int loc = bitloc.WordNum;
-                    int bitloc1 = bitloc.BitNum;
-                    modifyStringBuilder(binaryStrB, 16 * loc + (15 - bitloc1), 1, valueString.Substring(bit, 1));
+                    modifyStringBuilder(binaryStrB, 16 * bitloc.WordNum + (15 - bitloc.BitNum), 1, valueString.Substring(bit, 1));
                 }
             }
             OptionString = binaryToHexString(binaryStrB.ToString());
@@ -685,9 +673,7 @@ namespace Burner
                 foreach (int bit in optionBit.LocationTable.Keys)
                 {
                     BitLocation bitloc = (BitLocation)optionBit.LocationTable[bit];
-                    int loc = bitloc.WordNum;
-                    int bitloc1 = bitloc.BitNum;
-                    modifyStringBuilder(binaryStrB, 16 * loc + (15 - bitloc1), 1, valueString.Substring(bit, 1));
+                    modifyStringBuilder(binaryStrB, 16 * bitloc.WordNum + (15 - bitloc.BitNum), 1, valueString.Substring(bit, 1));
                 }
             }
             OptionString = binaryToHexString(binaryStrB.ToString());
@@ -741,12 +727,9 @@ namespace Burner
                 // Input configs are addressed in a 512-byte image, so the string is padded with
                 // "FF" bytes up to 1024 hex characters before they are written; an odd-length
                 // string would end at 1025.
-                if (sb.Length < 1024)
+                while (sb.Length < 1024)
                 {
-                    while (sb.Length < 1024)
-                    {
-                        sb.Append("FF");
-                    }
+                    sb.Append("FF");
                 }
                 int loc;
                 int length;
@@ -780,9 +763,7 @@ namespace Burner
                 foreach (int bit in optionBit.LocationTable.Keys)
                 {
                     BitLocation bitloc = (BitLocation)optionBit.LocationTable[bit];
-                    int loc = bitloc.WordNum;
-                    int bitloc1 = bitloc.BitNum;
-                    int realbit = 16 * loc + (15 - bitloc1);
+                    int realbit = 16 * bitloc.WordNum + (15 - bitloc.BitNum);
                     valueString = valueString.Remove(bit, 1);
                     valueString = valueString.Insert(bit, binOption.ElementAt(realbit).ToString());
                 }
@@ -1041,10 +1022,10 @@ namespace Burner
         public string binaryToHexString(string binary)
         {
             string result = "";
-            // The odd increment "i += 3, i++" advances by one nibble (4 bits) per step; any
+            // The string is read one nibble (4 bits) per step; any
             // trailing 1 to 3 bits that do not fill a nibble are dropped, and a chunk containing a
             // character other than 0 or 1 adds nothing.
-            for (int i = 0; i <= binary.Length - 4; i += 3, i++)
+            for (int i = 0; i <= binary.Length - 4; i += 4)
             {
                 string str = binary.Substring(i, 4);
                 switch (str)

@@ -893,9 +893,8 @@ namespace Burner
                 // it is missing, the checksum is computed over whatever the buffer still holds.
                 bufferData.loadTimeFile(StartUpPath + currentChip.TimeFile);
             }
-            catch (FileNotFoundException e)
+            catch (FileNotFoundException)
             {
-                e.ToString();
                 this.controller.appendTipInformation(this.languageRes.getResString("string112") + "：" + this.currentChip.TimeFile + this.languageRes.getResString("string113"));
             }
 
@@ -1030,8 +1029,7 @@ namespace Burner
         /// </summary>
         public bool IsEncrypt4(string option)
         {
-            bool flag = false;
-            return flag;
+            return false;
         }
         
         public void readOption()
@@ -1565,10 +1563,7 @@ namespace Burner
             // the fill string is longer than one character, the result can run past 1024.
             for(; strOption.Length<1024;strOption += this.currentChip.OptionFillString);
 
-            string strOption2 = "";
-            strOption2 = getOptionCheckSum();
-
-            strOption += strOption2;
+            strOption += getOptionCheckSum();
 
             // 将以上数据组帧
             downloadOption += strOption;
@@ -1582,8 +1577,7 @@ namespace Burner
 
         public string getOptionCheckSum()
         { 
-            string strOption2 = "";
-            strOption2 = this.tool.calCheckSum(this.currentChip.CurrentOption);
+            string strOption2 = this.tool.calCheckSum(this.currentChip.CurrentOption);
             // For these families the checksum also covers four characters of OptionString starting
             // at index 12, so the device sees the same value the host computes.
             if (this.currentChip.ChipIdName.Contains("HR6P58") || 
@@ -1607,8 +1601,7 @@ namespace Burner
         {
             int hardVersion = 0;
             DLLCaller.GetWorkState(259, out hardVersion);
-            string sVersion = "";
-            sVersion = tool.intToHex(hardVersion);
+            string sVersion = tool.intToHex(hardVersion);
             for(; sVersion.Length < 4;sVersion = "0"+sVersion); 
             // The four hex digits are shown as "d.ddd". Example: 0x1203 becomes "1203" and then
             // "1.203".
@@ -1647,9 +1640,7 @@ namespace Burner
         {
             //先更新硬件版本信息
             this.updateHardwareVersion();
-            string sVersion = "";
-            int firmwareVersion1 = getFirmwareVersion();
-            sVersion = tool.intToHex(firmwareVersion1);
+            string sVersion = tool.intToHex(getFirmwareVersion());
             for (; sVersion.Length < 4; sVersion = "0" + sVersion) ;
             sVersion = sVersion.Substring(0, 1) + "." + sVersion.Substring(1);
             controller.updateFirmwareVerInfo(this.languageRes.getResString("string071") + ":" + sVersion);
@@ -1728,22 +1719,22 @@ namespace Burner
                         // -1 and is skipped.
                         switch (getAutoItemId(this.autoRunItem[i]))
                         {
-                            case 0:
+                            case AutoItemID0:
                                 this.eraseChip();
                                 break;
-                            case 1:
+                            case AutoItemID1:
                                 this.spaceCheck();
                                 break;
-                            case 2:
+                            case AutoItemID2:
                                 ChipProgramNew();
                                 break;
-                            case 3:
+                            case AutoItemID3:
                                 ChipCheckNew();
                                 break;
-                            case 4:
+                            case AutoItemID4:
                                 this.encryptProgram();
                                 break;
-                            case 5:
+                            case AutoItemID5:
                                 this.optionProgram();
                                 break;
                             default:
@@ -2234,8 +2225,7 @@ namespace Burner
 
             controller.UserView.ThreadForm = new ThreadWaitForm(languageRes.getResString("string066"));
             // One unit per 8192 words plus 1. Example: 16384 words gives 3.
-            int waitTime = CurrentChip.RomCapacity / 8192 + 1;
-            controller.UserView.ThreadForm.WaitTime = waitTime;
+            controller.UserView.ThreadForm.WaitTime = CurrentChip.RomCapacity / 8192 + 1;
             controller.UserView.ThreadForm.ShowDialog();
             controller.setViewTimerPause(false);
             // Options follow only after a successful data download, and the worker has finished by
@@ -2468,8 +2458,7 @@ namespace Burner
             readMemoryThread.Start();
 
             controller.UserView.ThreadForm = new ThreadWaitForm(languageRes.getResString("string064"));
-            int waitTime = (CurrentChip.RomCapacity / 4096 + 1);
-            controller.UserView.ThreadForm.WaitTime = waitTime;
+            controller.UserView.ThreadForm.WaitTime = CurrentChip.RomCapacity / 4096 + 1;
             controller.UserView.ThreadForm.ShowDialog();
             controller.setViewTimerPause(false);
             // The buffer is only replaced with read-back data after a complete read.
@@ -2640,8 +2629,7 @@ namespace Burner
             //保留区
             sSendData += "FFFF";
             //ROM大小
-            int cnt = currentChip.RomCapacity * 2;
-            ss = tool.intToHex(cnt);
+            ss = tool.intToHex(currentChip.RomCapacity * 2);
             for (; ss.Length < 8; ss = "0" + ss) ;
             sSendData += ss;
 
@@ -2694,7 +2682,6 @@ namespace Burner
             this.controller.appendTipInformation("------------------------------");
             this.controller.appendTipInformation(languageRes.getResString("string060"));
             chipExistFlag = false;
-            isFirstLookWait = true;
             while (!chipExistFlag && massiveMode)
             {
                 ChipExist();
@@ -2820,15 +2807,15 @@ namespace Burner
                 {
                     switch (getAutoItemId(this.autoRunItem[i]))
                     {
-                        case 0:
+                        case AutoItemID0:
                             // The worker functions are called directly because this already runs
                             // off the UI thread and no wait dialog is shown.
                             this.eraseChipFun();
                             break;
-                        case 1:
+                        case AutoItemID1:
                             this.spaceCheckFun();
                             break;
-                        case 2:
+                        case AutoItemID2:
                             // If the count limit is hit, programming is skipped, but the sequence
                             // carries on with the next item.
                             if (CheckBeforeChipProgram())
@@ -2836,13 +2823,13 @@ namespace Burner
                                 ChipProgramFunNew();
                             }                          
                             break;
-                        case 3:
+                        case AutoItemID3:
                             ChipCheckFun();
                             break;
-                        case 4:
+                        case AutoItemID4:
                             this.encryptProgramFun();
                             break;
-                        case 5:
+                        case AutoItemID5:
                             this.optionProgram();
                             break;
                         default:
@@ -2901,8 +2888,7 @@ namespace Burner
             // EEPROM writes are sent as a full 2048-character block padded with the option fill
             // string. The data checksum follows before the trailer.
             for (; dataStr.Length < 2048; dataStr += currentChip.OptionFillString) ;
-            string strCheck = tool.calCheckSum(dataStr);
-            dataStr += strCheck;
+            dataStr += tool.calCheckSum(dataStr);
             send += dataStr;
             send += GetStrIsLastAutoItem();
             send += GetStrNeedBee();
@@ -2989,7 +2975,7 @@ namespace Burner
         public void openEEPromEditor()
         {
             // The EEPROM editor is offered only for this chip family.
-            if ((currentChip.ChipIdName.Contains("HR7P187")))
+            if (currentChip.ChipIdName.Contains("HR7P187"))
             {
                 controller.EEPromForm = new EEpromDataForm(this);
                 controller.EEPromForm.ShowDialog();
@@ -3073,7 +3059,7 @@ namespace Burner
             {
                 // Every 0x1000 lines of 16 bytes (64 KB) a type 04 extended address record is
                 // written. Example: line 0x1000 gives ":020000040001" plus its checksum.
-                if ((k >= 0) && ((k % 0x1000) == 0) && (k != 0))
+                if (((k % 0x1000) == 0) && (k != 0))
                 {
                     sPage = k;
                     int CurrentP = k / 0x1000;
@@ -3091,7 +3077,7 @@ namespace Burner
                 tongJi = 0;
                 sData = "";
                 // i takes 0, 4, ... 28, so each line holds eight 4-character words.
-                for (int i = 0; i <= (2 * 16 - 16 / 4); i += (16 / 4))
+                for (int i = 0; i <= 28; i += 4)
                 {
                     sTmp = "";
                     sTmp += dataBuffer[k, i + 2];
@@ -3336,8 +3322,7 @@ namespace Burner
         //序号设置函数---------------
         public void openAutoNumSetForm()
         {
-            AutoNumSetForm ansf = new AutoNumSetForm(this);
-            ansf.ShowDialog();
+            new AutoNumSetForm(this).ShowDialog();
             if (this.IsAutoNum)
             {
                 this.controller.appendTipInformation(this.languageRes.getResString("string137") + "," + this.languageRes.getResString("string120") + "：" + this.AutoNumCount);
@@ -3376,8 +3361,7 @@ namespace Burner
             int autoNumLen = this.AutoNumEndAddress - this.AutoNumStartAddress + 1;
             string s = tool.UlongToHexstring(this.AutoNumValue);
             for (; s.Length < autoNumLen * 2; s = "0" + s) ;
-            string dataHex = bufferData.getHexDataString();
-            string hex = dataHex.Substring(4 * this.AutoNumStartAddress, 4 * autoNumLen);
+            string hex = bufferData.getHexDataString().Substring(4 * this.AutoNumStartAddress, 4 * autoNumLen);
             // Working from the last word to the first keeps earlier insert positions valid. Each
             // word becomes the buffer's existing high byte followed by one value byte. Example:
             // value 0x12 over buffer words ABCD EF01 gives "AB00EF12".
@@ -3469,8 +3453,7 @@ namespace Burner
                         // regenerates the records from the buffer.
                         if (ProjectSaveType1 == saveType)
                         {
-                            string dContent = tool.readTxtFile(strHexFile);
-                            sbSaveData.Append(dContent);
+                            sbSaveData.Append(tool.readTxtFile(strHexFile));
                         }
                         else
                         {

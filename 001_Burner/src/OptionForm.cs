@@ -206,11 +206,9 @@ namespace Burner
             btnSetDefault.SetBounds(120, 15, 70, 30);
 
             //设置窗体的大小
-            int high1 = curOption + 90;
-
             // The window height is the bottom of the button group plus 90 for the buttons and the
             // title bar.
-            this.SetBounds(0, 0, width, high1);
+            this.SetBounds(0, 0, width, curOption + 90);
 
             //Option控件初始化
             initConfig();
@@ -257,7 +255,7 @@ namespace Burner
             //更新校验和
             string dataCheckSum = this.model.getDataCheckSum().ToUpper();
             this.lblCheckSum.Text = dataCheckSum;
-            if (this.chip.IsUserIDSaveCheckSum == true)
+            if (this.chip.IsUserIDSaveCheckSum)
             {
                 //UserID保存校验和的情况下要分解UserID
                 string userID = this.getUserId();
@@ -363,7 +361,7 @@ namespace Burner
 
             //保存Option
             this.chip.IsUserIDSaveCheckSum = this.cbUseidSaveCS.Checked;
-            if (this.chip.IsUserIDSaveCheckSum == true)
+            if (this.chip.IsUserIDSaveCheckSum)
             {
                 string userID = this.getUserId();
                 string dataCheckSum = this.model.getDataCheckSum().ToUpper();
@@ -473,10 +471,10 @@ namespace Burner
         {
             string hexString = "";
 
-            // The step is 3 + 1 = 4, so the string is read in 4-bit groups from the left. Leftover
+            // The string is read in 4-bit groups from the left. Leftover
             // bits that do not fill a group are dropped, so the input should be padded to a
             // multiple of 4.
-            for (int i = 0; i <= binary.Length - 4; i += 3, i++)
+            for (int i = 0; i <= binary.Length - 4; i += 4)
             {
                 string temp = binary.Substring(i, 4);
                 switch (temp)
@@ -664,7 +662,7 @@ namespace Burner
         {
             // While the checksum is stored in the ID, the ID is read-only, so the user cannot
             // overwrite the spliced checksum digits.
-            if (cbUseidSaveCS.Checked == true)
+            if (cbUseidSaveCS.Checked)
             {
                 this.tbUserID.ReadOnly = true;
                 this.chip.IsUserIDSaveCheckSum = true;

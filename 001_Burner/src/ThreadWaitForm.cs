@@ -121,8 +121,7 @@ namespace Burner
         {
             // This steps by one and wraps to 0. For example, with Maximum 10 a value of 9 becomes
             // 0.
-            int value = (progressBar.Value + 1) % progressBar.Maximum;
-            progressBar.Value = value;
+            progressBar.Value = (progressBar.Value + 1) % progressBar.Maximum;
         }
 
         private void timerProgress_Tick(object sender, EventArgs e)

@@ -57,14 +57,12 @@ namespace Burner
 
         public string intToHex(int num)
         {
-            string value = Convert.ToString(num, 16);
-            return value;
+            return Convert.ToString(num, 16);
         }
 
         public string intToBinary(int num)
         {
-            string value = Convert.ToString(num, 2);
-            return value;
+            return Convert.ToString(num, 2);
         }
 
         public string asciiToHex(string strAscii)
@@ -191,10 +189,8 @@ namespace Burner
                 string input = sr.ReadToEnd();
 
 
-                string data = input;
-
                 //进入文本整理
-                string[] hexAddr = data.Split(':');
+                string[] hexAddr = input.Split(':');
 
 
                 int ebDataNum = 0;
@@ -331,9 +327,7 @@ namespace Burner
                 temp += Convert.ToInt32(data.Substring(i, 2), 16);
             }
             temp %= 0x100;
-            // Uses the shared instance field, which is null unless GetInstance has already been
-            // called.
-            return tool.intToHex(temp);
+            return intToHex(temp);
         }
 
         /// <summary>

@@ -128,16 +128,12 @@ namespace Burner
         /// <param name="items">自动运行项名称</param>
         public void updateAutoRunItem(string[] items)
         {
-            Boolean autoRunFlag = true;
-            if(autoRunFlag)
-            {
-                updateTreeNode("autoItemNode", "autoItemNode1", "自动项目1：" + items[0]);
-                updateTreeNode("autoItemNode", "autoItemNode2", "自动项目2：" + items[1]);
-                updateTreeNode("autoItemNode", "autoItemNode3", "自动项目3：" + items[2]);
-                updateTreeNode("autoItemNode", "autoItemNode4", "自动项目4：" + items[3]);
-                updateTreeNode("autoItemNode", "autoItemNode5", "自动项目5：" + items[4]);
-                updateTreeNode("autoItemNode", "autoItemNode6", "自动项目6：" + items[5]);
-            }
+            updateTreeNode("autoItemNode", "autoItemNode1", "自动项目1：" + items[0]);
+            updateTreeNode("autoItemNode", "autoItemNode2", "自动项目2：" + items[1]);
+            updateTreeNode("autoItemNode", "autoItemNode3", "自动项目3：" + items[2]);
+            updateTreeNode("autoItemNode", "autoItemNode4", "自动项目4：" + items[3]);
+            updateTreeNode("autoItemNode", "autoItemNode5", "自动项目5：" + items[4]);
+            updateTreeNode("autoItemNode", "autoItemNode6", "自动项目6：" + items[5]);
         }
 
 
@@ -343,7 +339,7 @@ namespace Burner
 
         private void encryptAutoButton_Click(object sender, EventArgs e)
         {
-            int EnumSucceeded = DLLCaller.ResearchDeviceEx();
+            DLLCaller.ResearchDeviceEx();
 
             int mDeviceCount = 0;
             int vid = 0;
@@ -400,7 +396,7 @@ namespace Burner
             {
                 updateConnectState(languageRes.getResString("stateBar03"));
             }
-            int EnumSucceeded = DLLCaller.ResearchDeviceEx();
+            DLLCaller.ResearchDeviceEx();
 
             int mDeviceCount = 0;
             DLLCaller.GetDeviceCount(out mDeviceCount);
@@ -796,10 +792,10 @@ namespace Burner
 
         public void switchLanguage()
         {
-            //***1-> 窗口标题
+            // 窗口标题
             this.Text = languageRes.getResString("string134");
 
-            //***2-> MenuItem菜单
+            // MenuItem菜单
             tsmSystem.Text = languageRes.getResString("menuItem00") + "(&S)";
             tsmSet.Text = languageRes.getResString("menuItem01") + "(&C)";
             tsmOperation.Text = languageRes.getResString("menuItem02") + "(&O)";
@@ -836,7 +832,7 @@ namespace Burner
             miPaint.Text = languageRes.getResString("menuItem30");
             miAbout.Text = languageRes.getResString("menuItem31");
 
-            //***3-> 工具条键 Edit
+            // 工具条键
             openFileButton.Text = languageRes.getResString("toolBar00");
             saveFileButton.Text = languageRes.getResString("toolBar01");
             chipSelectButton.Text = languageRes.getResString("toolBar02");
@@ -872,13 +868,13 @@ namespace Burner
             encryptProgramButton.ToolTipText = languageRes.getResString("toolBarTip15");
             
 
-            //***5->芯片显示框及按钮
+            // 芯片显示框及按钮
             this.buttonChipSelect.Text = languageRes.getResString("btnChip");
             this.btnOpenFile.Text = languageRes.getResString("btnFile");
             this.toolTip.SetToolTip(this.buttonChipSelect, languageRes.getResString("btnTip00"));
             this.toolTip.SetToolTip(this.btnOpenFile, languageRes.getResString("btnTip01"));
 
-            //***8->树
+            // 树
             updateTreeRootNode("normalNode", languageRes.getResString("treeNode00"));
             updateTreeRootNode("versionNode", languageRes.getResString("treeNode01"));
             updateTreeRootNode("autoItemNode", languageRes.getResString("treeNode02"));
