@@ -179,15 +179,15 @@ namespace Burner
                 //;将数据以:为分隔符，分开
                 string[] strLine = s.Split(':');
                 int bufLen = 0;
-                string buf = "";
-                string addBuf = "";
+                string address = "";
+                string upperAddress = "";
                 string type = "";
                 string checkSum = "";
                 string valueString = "";
 
-                int tempBufInt = 0;
+                int byteAddress = 0;
                 int lineNum = 0;
-                int bufNum = 0;
+                int byteInRow = 0;
 
                 //计算校验和
                 for (int i = 1; i < strLine.Length; i++)
@@ -212,30 +212,30 @@ namespace Burner
                 for (int i = 1; i < strLine.Length; i++)
                 {
                     bufLen = System.Convert.ToInt32(strLine[i].Substring(0, 2), 16);
-                    buf = strLine[i].Substring(2, 4);
+                    address = strLine[i].Substring(2, 4);
                     type = strLine[i].Substring(6, 2);
                     valueString = strLine[i].Substring(8, 2 * bufLen);
                     checkSum = strLine[i].Substring(8 + 2 * bufLen, 2);
                     switch (type)
                     {
                         case "00":
-                            // A type "04" record sets addBuf, which is prefixed to the 16-bit
-                            // address to form a 32-bit address. Before any "04" record, addBuf is
-                            // empty and only the 16-bit address is used.
-                            buf = addBuf + buf;
-                            tempBufInt = System.Convert.ToInt32(buf, 16);
+                            // A type "04" record sets upperAddress, which is prefixed to the
+                            // 16-bit address to form a 32-bit address. Before any "04" record,
+                            // upperAddress is empty and only the 16-bit address is used.
+                            address = upperAddress + address;
+                            byteAddress = System.Convert.ToInt32(address, 16);
                             // File addresses count bytes, and each word takes 2 bytes. Any byte
                             // address at or beyond chipCapacity * 2 stops the load, but records
                             // already written stay in the buffer. The address is compared
                             // unsigned, as an extended address of 0x8000 or more reads negative.
-                            if ((uint)tempBufInt >= this.chipCapacity * 2)
+                            if ((uint)byteAddress >= this.chipCapacity * 2)
                             {
                                 MessageBox.Show(LanguageRes.getInstance().getResString("string135"), "", icon: MessageBoxIcon.Asterisk, buttons: MessageBoxButtons.OK, defaultButton: MessageBoxDefaultButton.Button2);
                                 return;
                             }
                             // Each row holds 16 bytes, so byte address 0x25 maps to row 2, byte 5.
-                            lineNum = tempBufInt / 16;
-                            bufNum = tempBufInt % 16;
+                            lineNum = byteAddress / 16;
+                            byteInRow = byteAddress % 16;
                             //更新数据缓冲区
                             for (int j = 0; j < valueString.Length; j++)
                             {
@@ -243,35 +243,35 @@ namespace Burner
                                 // to columns 2b+2 and 2b+3, and an odd byte goes to columns 2b-2
                                 // and 2b-1. For example, bytes 0 and 1 land at columns 2–3 and
                                 // 0–1, which puts the high byte of each word first.
-                                if (bufNum % 2 == 0)
+                                if (byteInRow % 2 == 0)
                                 {
-                                    hexArray[lineNum, 2 * bufNum + 2] = valueString[j];
+                                    hexArray[lineNum, 2 * byteInRow + 2] = valueString[j];
                                     j++;
-                                    hexArray[lineNum, 2 * bufNum + 3] = valueString[j];
+                                    hexArray[lineNum, 2 * byteInRow + 3] = valueString[j];
                                 }
                                 else
                                 {
-                                    hexArray[lineNum, 2 * bufNum - 2] = valueString[j];
+                                    hexArray[lineNum, 2 * byteInRow - 2] = valueString[j];
                                     j++;
-                                    hexArray[lineNum, 2 * bufNum - 1] = valueString[j];
+                                    hexArray[lineNum, 2 * byteInRow - 1] = valueString[j];
                                 }
                                 // Data that runs past byte 15 carries on into the start of the
                                 // next row.
-                                if (bufNum == 15)
+                                if (byteInRow == 15)
                                 {
                                     lineNum += 1;
-                                    bufNum = 0;
+                                    byteInRow = 0;
                                 }
                                 else
                                 {
-                                    bufNum += 1;
+                                    byteInRow += 1;
                                 }
                             }
                             break;
                         // Only the first 4 data characters are used as the upper address. Record
                         // type "01" and any other type fall to the default case and are ignored.
                         case "04"://接下来的0000字节就是基地址
-                            addBuf = strLine[i].Substring(8, 4);
+                            upperAddress = strLine[i].Substring(8, 4);
                             break;
                         default:
                             break;
@@ -293,71 +293,71 @@ namespace Burner
                 //;将数据以:为分隔符，分开
                 string[] strLine = s.Split(':');
                 int bufLen = 0;
-                string buf = "";
-                string addBuf = "";
+                string address = "";
+                string upperAddress = "";
                 string type = "";
                 string checkSum = "";
                 string valueString = "";
 
-                int tempBufInt = 0;
+                int byteAddress = 0;
                 int lineNum = 0;
-                int bufNum = 0;
+                int byteInRow = 0;
 
                 for (int i = 1; i < strLine.Length; i++)
                 {
                     bufLen = System.Convert.ToInt32(strLine[i].Substring(0, 2), 16);
 
-                    buf = strLine[i].Substring(2, 4);
+                    address = strLine[i].Substring(2, 4);
                     type = strLine[i].Substring(6, 2);
                     valueString = strLine[i].Substring(8, 2 * bufLen);
                     checkSum = strLine[i].Substring(8 + 2 * bufLen, 2);
                     switch (type)
                     {
                         case "00":
-                            buf = addBuf + buf;
+                            address = upperAddress + address;
                             //FFFF0000/FFFF0001不填入缓冲区
-                            if (buf == "FFFF0000" || buf == "FFFF0001")
+                            if (address == "FFFF0000" || address == "FFFF0001")
                             {
                                 // This continue moves on to the next record of the for loop, not
                                 // out of the switch.
                                 continue;
                             }
-                            tempBufInt = System.Convert.ToInt32(buf, 16);
-                            if ((uint)tempBufInt >= this.chipCapacity * 2)
+                            byteAddress = System.Convert.ToInt32(address, 16);
+                            if ((uint)byteAddress >= this.chipCapacity * 2)
                             {
                                 MessageBox.Show(LanguageRes.getInstance().getResString("string135"), "", icon: MessageBoxIcon.Asterisk, buttons: MessageBoxButtons.OK, defaultButton: MessageBoxDefaultButton.Button2);
                                 return;
                             }
-                            lineNum = tempBufInt / 16;
-                            bufNum = tempBufInt % 16;
+                            lineNum = byteAddress / 16;
+                            byteInRow = byteAddress % 16;
                             //更新数据缓冲区
                             for (int j = 0; j < valueString.Length; j++)
                             {
-                                if (bufNum % 2 == 0)
+                                if (byteInRow % 2 == 0)
                                 {
-                                    hexArray[lineNum, 2 * bufNum + 2] = valueString[j];
+                                    hexArray[lineNum, 2 * byteInRow + 2] = valueString[j];
                                     j++;
-                                    hexArray[lineNum, 2 * bufNum + 3] = valueString[j];
+                                    hexArray[lineNum, 2 * byteInRow + 3] = valueString[j];
                                 }
                                 else
                                 {
-                                    hexArray[lineNum, 2 * bufNum - 2] = valueString[j];
+                                    hexArray[lineNum, 2 * byteInRow - 2] = valueString[j];
                                     j++;
-                                    hexArray[lineNum, 2 * bufNum - 1] = valueString[j];
+                                    hexArray[lineNum, 2 * byteInRow - 1] = valueString[j];
                                 }
-                                if (bufNum == 15)
+                                if (byteInRow == 15)
                                 {
                                     lineNum += 1;
-                                    bufNum = 0;
+                                    byteInRow = 0;
                                 }
                                 else
                                 {
-                                    bufNum += 1;
+                                    byteInRow += 1;
                                 }
                             }
                             break;
                         case "04"://接下来的0000字节就是基地址
-                            addBuf = strLine[i].Substring(8, 4);
+                            upperAddress = strLine[i].Substring(8, 4);
                             break;
                         default:
                             break;
@@ -375,15 +375,15 @@ namespace Burner
             //HR7P187
             string[] strLine = dataString.Split(':');
             int bufLen = 0;
-            string buf = "";
-            string addBuf = "";
+            string address = "";
+            string upperAddress = "";
             string type = "";
             string checkSum = "";
             string valueString = "";
 
-            int tempBufInt = 0;
+            int byteAddress = 0;
             int lineNum = 0;
-            int bufNum = 0;
+            int byteInRow = 0;
 
             //计算校验和
             for (int i = 1; i < strLine.Length; i++)
@@ -404,50 +404,50 @@ namespace Burner
             for (int i = 1; i < strLine.Length; i++)
             {
                 bufLen = System.Convert.ToInt32(strLine[i].Substring(0, 2), 16);
-                buf = strLine[i].Substring(2, 4);
+                address = strLine[i].Substring(2, 4);
                 type = strLine[i].Substring(6, 2);
                 valueString = strLine[i].Substring(8, 2 * bufLen);
                 checkSum = strLine[i].Substring(8 + 2 * bufLen, 2);
                 switch (type)
                 {
                     case "00":
-                        buf = addBuf + buf;
-                        tempBufInt = System.Convert.ToInt32(buf, 16);
-                        if ((uint)tempBufInt >= this.chipCapacity * 2)
+                        address = upperAddress + address;
+                        byteAddress = System.Convert.ToInt32(address, 16);
+                        if ((uint)byteAddress >= this.chipCapacity * 2)
                         {
                             MessageBox.Show(LanguageRes.getInstance().getResString("string135"), "", icon: MessageBoxIcon.Asterisk, buttons: MessageBoxButtons.OK, defaultButton: MessageBoxDefaultButton.Button2);
                             return;
                         }
-                        lineNum = tempBufInt / 16;
-                        bufNum = tempBufInt % 16;
+                        lineNum = byteAddress / 16;
+                        byteInRow = byteAddress % 16;
                         //更新数据缓冲区
                         for (int j = 0; j < valueString.Length; j++)
                         {
-                            if (bufNum % 2 == 0)
+                            if (byteInRow % 2 == 0)
                             {
-                                hexArray[lineNum, 2 * bufNum + 2] = valueString[j];
+                                hexArray[lineNum, 2 * byteInRow + 2] = valueString[j];
                                 j++;
-                                hexArray[lineNum, 2 * bufNum + 3] = valueString[j];
+                                hexArray[lineNum, 2 * byteInRow + 3] = valueString[j];
                             }
                             else
                             {
-                                hexArray[lineNum, 2 * bufNum - 2] = valueString[j];
+                                hexArray[lineNum, 2 * byteInRow - 2] = valueString[j];
                                 j++;
-                                hexArray[lineNum, 2 * bufNum - 1] = valueString[j];
+                                hexArray[lineNum, 2 * byteInRow - 1] = valueString[j];
                             }
-                            if (bufNum == 15)
+                            if (byteInRow == 15)
                             {
                                 lineNum += 1;
-                                bufNum = 0;
+                                byteInRow = 0;
                             }
                             else
                             {
-                                bufNum += 1;
+                                byteInRow += 1;
                             }
                         }
                         break;
                     case "04"://接下来的0000字节就是基地址
-                        addBuf = strLine[i].Substring(8, 4);
+                        upperAddress = strLine[i].Substring(8, 4);
                         break;
                     default:
                         break;
@@ -549,12 +549,12 @@ namespace Burner
                 string s = sr.ReadToEnd();
                 string[] strLine = s.Split(':');
                 int bufLen = 0;
-                string buf = "";
-                string addBuf = "";
+                string address = "";
+                string upperAddress = "";
                 string type = "";
                 string checkSum = "";
                 string valueString = "";
-                int tempBufInt = 0;
+                int byteAddress = 0;
                 // The work area is 60K characters preset to 'F'. Only 36K of them, from byte
                 // address 10K up to 28K, are kept when the time data is copied out.
                 char[] tempDataArray = new char[60 * 1024];
@@ -565,27 +565,27 @@ namespace Burner
                 for (int i = 1; i < strLine.Length; i++)
                 {
                     bufLen = System.Convert.ToInt32(strLine[i].Substring(0, 2), 16);
-                    buf = strLine[i].Substring(2, 4);
+                    address = strLine[i].Substring(2, 4);
                     type = strLine[i].Substring(6, 2);
                     valueString = strLine[i].Substring(8, 2 * bufLen);
                     checkSum = strLine[i].Substring(8 + 2 * bufLen, 2);
                     switch (type)
                     {
                         case "00":
-                            buf = addBuf + buf;
-                            tempBufInt = System.Convert.ToInt32(buf, 16);
+                            address = upperAddress + address;
+                            byteAddress = System.Convert.ToInt32(address, 16);
                             //更新数据缓冲区
                             for (int j = 0; j < valueString.Length; j++)
                             {
                                 // Bytes outside 10K to 28K - 1 are skipped. Byte address 10 * 1024
                                 // maps to index 0, two characters per byte.
-                                if (tempBufInt >= 10 * 1024 && tempBufInt < 28 * 1024)
+                                if (byteAddress >= 10 * 1024 && byteAddress < 28 * 1024)
                                 {
-                                    int index = (tempBufInt - 10 * 1024) * 2;
+                                    int index = (byteAddress - 10 * 1024) * 2;
                                     tempDataArray[index] = valueString[j];
                                     j++;
                                     tempDataArray[index + 1] = valueString[j];
-                                    tempBufInt += 1;
+                                    byteAddress += 1;
                                 }
                             }
                             break;
@@ -599,7 +599,7 @@ namespace Burner
                             }
                             break;
                         case "04"://接下来的0000字节就是基地址
-                            addBuf = strLine[i].Substring(8, 4);
+                            upperAddress = strLine[i].Substring(8, 4);
                             break;
                         default:
                             break;

@@ -165,17 +165,17 @@ namespace Burner
 
         public bool IsDecNum(string value)
         {
-            bool isHex = true;
-            string hexStr = "0123456789";
+            bool isDec = true;
+            string decDigits = "0123456789";
             for (int i = 0; i < value.Length; i++)
             {
-                if (!hexStr.Contains(value.Substring(i, 1)))
+                if (!decDigits.Contains(value.Substring(i, 1)))
                 {
-                    isHex = false;
+                    isDec = false;
                     break;
                 }
             }
-            return isHex;
+            return isDec;
         }
 
         public int getFileType(string fileName)
@@ -190,35 +190,35 @@ namespace Burner
 
 
                 //进入文本整理
-                string[] hexAddr = input.Split(':');
+                string[] records = input.Split(':');
 
 
-                int ebDataNum = 0;
+                int byteCount = 0;
                 string address = "";
-                string eb = "";
+                string upperAddress = "";
                 string type;
                 // Each element after the split is one record without its leading colon; element 0
                 // is whatever precedes the first colon and is skipped. Layout is LL AAAA TT data
                 // CC, so "10C00000..." gives a count of 16, address C000 and type 00.
-                for (int i = 1; i < hexAddr.Length; i++)
+                for (int i = 1; i < records.Length; i++)
                 {
-                    ebDataNum = Convert.ToInt32(hexAddr[i].Substring(0, 2), 16);
-                    address = hexAddr[i].Substring(2, 4);
-                    type = hexAddr[i].Substring(6, 2);
+                    byteCount = Convert.ToInt32(records[i].Substring(0, 2), 16);
+                    address = records[i].Substring(2, 4);
+                    type = records[i].Substring(6, 2);
                     // The substring calls throw if a record is shorter than its byte count claims;
                     // recordData and crc are read only to force that length check and are
                     // otherwise unused.
-                    string recordData = hexAddr[i].Substring(8, 2 * ebDataNum);
-                    string crc = hexAddr[i].Substring(8 + 2 * ebDataNum, 2);
+                    string recordData = records[i].Substring(8, 2 * byteCount);
+                    string crc = records[i].Substring(8 + 2 * byteCount, 2);
                     switch (type)
                     {
                         case "00":
                             break;
 
                         // A type 04 record sets the upper 16 address bits for every following data
-                        // record until the next 04, e.g. "02000004FFFF" makes eb "FFFF".
+                        // record until the next 04, e.g. "02000004FFFF" makes upperAddress "FFFF".
                         case "04":
-                            eb = hexAddr[i].Substring(8, 4);
+                            upperAddress = records[i].Substring(8, 4);
                             continue;
 
                         default:
@@ -226,9 +226,9 @@ namespace Burner
                     }
 
                     // The full address is compared as text, so it matches only when both halves
-                    // are upper-case hex as written in the file; before any 04 record eb is empty
-                    // and the address stays four digits.
-                    address = eb + address;
+                    // are upper-case hex as written in the file; before any 04 record upperAddress
+                    // is empty and the address stays four digits.
+                    address = upperAddress + address;
 
                     if (address == "FFFF0000")
                     {
