@@ -6,9 +6,6 @@ namespace Burner
     class BitLocation
     {
 
-        /// <summary>
-        /// Holds a word and bit position for a configuration bit.
-        /// </summary>
         private int wordNum;
         /// <summary>
         /// 位字地址
@@ -28,7 +25,7 @@ namespace Burner
         }
         private int bitNum;
         /// <summary>
-        /// 字节内字位置
+        /// 字内位位置
         /// </summary>
         public int BitNum
         {

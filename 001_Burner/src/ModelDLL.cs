@@ -2335,7 +2335,7 @@ namespace Burner
         public string updateAutoNumToDataString(string data)
         {
              // Addresses are words and each word is four hex characters. Example: start 2 and end
-             // 4 give offset 16 and length 12.
+             // 4 give offset 8 and length 12.
              int iAut = this.AutoNumStartAddress*2*2;
              int iAutLen = (this.AutoNumEndAddress - this.AutoNumStartAddress + 1)* 2*2;
              // The replacement must have exactly iAutLen characters, or every later address in the

@@ -90,23 +90,23 @@ namespace RegHRCC
             {
                 return;
             }
-                try
+            try
+            {
+                if (isUninstall)
                 {
-                    if (isUninstall)
-                    {
-                        uninstall(ver);
-                    }
-                    else
-                    {
-                        install(ver);
-                    }
+                    uninstall(ver);
                 }
-                catch (System.Exception e)
+                else
                 {
-                    // The failure is reported and the exit code says so.
-                    Console.Error.WriteLine(e.Message);
-                    Environment.ExitCode = 1;
+                    install(ver);
                 }
+            }
+            catch (System.Exception e)
+            {
+                // The failure is reported and the exit code says so.
+                Console.Error.WriteLine(e.Message);
+                Environment.ExitCode = 1;
+            }
         }
     }
 }
