@@ -1,10 +1,10 @@
 # Builds both programs, the device stand-in and the tests; `make test` also runs the tests.
 XBUILD = xbuild /nologo /verbosity:minimal
-BURNER_OUT = 001_Burner/bin/Debug
+BURNER_OUT = Burner/bin/Debug
 
 all:
-	$(XBUILD) 001_Burner/Burner.csproj
-	$(XBUILD) 002_RegHRCC/RegHRCC.csproj
+	$(XBUILD) Burner/Burner.csproj
+	$(XBUILD) RegHRCC/RegHRCC.csproj
 	gcc -Wall -shared -fPIC -o $(BURNER_OUT)/libhiddevice.so stubs/hiddevice.c -lpthread
 	$(XBUILD) tests/Burner.Tests.csproj
 	cp /usr/lib/nunit/nunit-console.exe /usr/lib/nunit/nunit-console.exe.config $(BURNER_OUT)/

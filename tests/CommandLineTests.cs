@@ -73,7 +73,7 @@ namespace Burner.Tests
             Assert.AreEqual(3, Run("Burner.exe", "HR7P298FGS 1234 " + hex, null));
         }
 
-        private static string regHRCC = Path.GetFullPath("../../../002_RegHRCC/bin/Debug/RegHRCC.exe");
+        private static string regHRCC = Path.GetFullPath("../../../RegHRCC/bin/Debug/RegHRCC.exe");
 
         private static string value(string home, string key, string name)
         {
