@@ -860,8 +860,8 @@ namespace Burner
             // Option data occupies 1024 hex characters from offset 22. Only the first
             // DefaultOptString.Length characters are shown, grouped in fours.
             string strOption = frame.Substring(22, 1024);
-            int OptionBitLength = CurrentChip.DefaultOptString.Length;
-            string sRb = strOption.Substring(0, OptionBitLength);
+            int optionLength = CurrentChip.DefaultOptString.Length;
+            string sRb = strOption.Substring(0, optionLength);
             sRb = tool.AddSpaceToString(sRb, 4);
             this.controller.appendTipInformation("当前芯片配置：" + sRb);
 
